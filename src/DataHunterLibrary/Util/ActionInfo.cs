@@ -1,0 +1,12 @@
+namespace DataHunterLibrary.Util;
+
+/// <summary>
+/// One recorded browser action, sent as JSON with lower-case names.
+/// </summary>
+public class ActionInfo
+{
+    public SelectorInf? selector { get; set; }
+    public double timestamp {  get; set; }
+    public string? type { get; set; }
+    public string? value { get; set; }
+}

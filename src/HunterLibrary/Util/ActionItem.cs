@@ -1,0 +1,30 @@
+using System.Text.Json;
+using System;
+namespace HunterLibrary.Util
+{
+    /// <summary>
+    /// Holds a raw JSON timestamp and exposes it as a whole number; the JSON value may be a number
+    /// or a numeric string.
+    /// </summary>
+    public class ActionItem
+    {
+        public JsonElement timestamp { get; set; }
+        public Int64 Timestamp
+        {
+            get
+            {
+                // Goes through the text form so both JSON numbers and quoted numbers parse; a
+                // fractional value is truncated toward zero, e.g. 1700000000123.9 becomes
+                // 1700000000123, and anything unparseable yields 0.
+                if (double.TryParse(timestamp.ToString(), out double result))
+                {
+                    return (long)result;
+                }
+                else
+                {
+                    return 0;
+                }
+            }
+        }
+    }
+}

@@ -37,12 +37,23 @@ foreach (var t in page.SpiderTasks)
 {
     Console.WriteLine($"  #{t.SpiderTaskId} {t.TaskName} {t.TaskUrl}");
 }
-Console.WriteLine($"Rows of task #{task.SpiderTaskId}:");
-foreach (IDictionary<string, object> row in db.GetSpiderData(task.SpiderTaskId))
-{
-    Console.WriteLine("  " + string.Join(", ", row.Select(kv => $"{kv.Key}={kv.Value}")));
-}
+PrintRows($"Rows of task #{task.SpiderTaskId}:", db.GetSpiderData(task.SpiderTaskId));
+
+// Processed rows: the task's rows through its stored filters.
+db.InsertSpiderDataFilter(new SpiderDataFilter { SpiderTaskId = task.SpiderTaskId, FilterType = 1, Field = "Title", Value = "dune" });
+PrintRows("Processed rows (filter: Title contains \"dune\"):", DataUtility.GetSpiderData(db, task.SpiderTaskId).dataList);
 
 // The sample task is removed again, so the next run starts the same way.
+db.DeleteSpiderDataFilterWithSpiderTaskId(task.SpiderTaskId);
+db.DeleteSpiderDataColumn(new SpiderDataColumn { SpiderTaskId = task.SpiderTaskId });
 db.DropSpiderDataTable(task.SpiderTaskId);
 db.DeleteSpiderTask(db.GetSpiderTasks(task.SpiderTaskId));
+
+static void PrintRows(string title, IEnumerable<object> rows)
+{
+    Console.WriteLine(title);
+    foreach (IDictionary<string, object> row in rows)
+    {
+        Console.WriteLine("  " + string.Join(", ", row.Select(kv => $"{kv.Key}={kv.Value}")));
+    }
+}

@@ -43,7 +43,7 @@ namespace HunterLibrary.Util
             }
 
             //过滤
-            var filters = DataBaseHandler.GetSpiderDataFiltersWithSpiderTaskId(spiderTaskId);
+            var filters = DataBaseHandler.GetSpiderDataFiltersWithSpiderTaskId(spiderTaskId).ToList();
             // Each filter narrows the result of the previous one, so a row must pass all filters;
             // the filtering is deferred until the list is enumerated.
             for (int i = 0; i < filters.Count; i++)

@@ -178,7 +178,7 @@ namespace HunterLibrary.Util
                         {
                             // Date-formatted numbers come back as a fixed "yyyy-MM-dd HH:mm:ss"
                             // text rather than the underlying serial number.
-                            return cell.DateCellValue.ToString("yyyy-MM-dd HH:mm:ss");
+                            return cell.DateCellValue?.ToString("yyyy-MM-dd HH:mm:ss");
                         }
                         else
                         {
@@ -217,7 +217,7 @@ namespace HunterLibrary.Util
                     case NPOI.SS.UserModel.CellType.Numeric:
                         if (NPOI.SS.UserModel.DateUtil.IsCellDateFormatted(cell))
                         {
-                            return cell.DateCellValue.ToString("yyyy-MM-dd HH:mm:ss");
+                            return cell.DateCellValue?.ToString("yyyy-MM-dd HH:mm:ss");
                         }
                         else
                         {

@@ -1,4 +1,5 @@
 using Aliyun.OSS;
+using System.IO;
 using System.Net;
 using System.Security.Cryptography;
 using System.Text;

@@ -13,6 +13,11 @@ namespace DataHunterLibrary.Proxy;
 
 public class ProxyManager
 {
+    /// <summary>
+    /// Address of the proxy service; a test points it at this machine.
+    /// </summary>
+    public static string ProxyServiceUrl { get; set; } = "http://ip.quanminip.com/ip";
+
     private HttpClient _httpClient;
 
     public ProxyManager()
@@ -31,7 +36,7 @@ public class ProxyManager
             try
             {
                 // 构建请求URL
-                var uriBuilder = new UriBuilder("http://ip.quanminip.com/ip");
+                var uriBuilder = new UriBuilder(ProxyServiceUrl);
                 string query = $"secret={Uri.EscapeDataString(secret)}&num={num}&port={port}&type=json&mr={mr}&sign={Uri.EscapeDataString(sign)}";
 
                 if (!string.IsNullOrEmpty(yys))

@@ -21,6 +21,11 @@ namespace HunterLibrary.Util
 {
     public class HttpClientUtility
     {
+        /// <summary>
+        /// Hosts of the procurement and mall services; a test points them at this machine.
+        /// </summary>
+        public static string CgHost { get; set; } = "https://cg.95306.cn";
+        public static string MallHost { get; set; } = "https://mall.95306.cn";
 
         /* Post提交JSON */
         public static TResponse PostJson<TRequest, TResponse>(string url, TRequest requestModel,string token)
@@ -285,7 +290,7 @@ namespace HunterLibrary.Util
             content.Add(new StringContent("31"), "type");
             content.Add(new StringContent(authorizationToken ?? ""), "Authorization");
 
-            var response = await client.PostAsync("https://cg.95306.cn/nginx/oss/zzsh/ossService/uploadFileByType", content);
+            var response = await client.PostAsync(CgHost + "/nginx/oss/zzsh/ossService/uploadFileByType", content);
             return JObject.Parse(await response.Content.ReadAsStringAsync());
         }
         
@@ -436,7 +441,7 @@ namespace HunterLibrary.Util
             content.Add(new StringContent(bodyObj.Value<string>("photoKind") ?? ""), "photoKind");
             content.Add(new StringContent(bodyObj.Value<string>("itemId") ?? ""), "itemId");
             
-            var response = await httpClient.PostAsync("https://cg.95306.cn/proxy/zzsh/supplier/changeAddQualificationsApply/uploadFile", content);
+            var response = await httpClient.PostAsync(CgHost + "/proxy/zzsh/supplier/changeAddQualificationsApply/uploadFile", content);
             var responseString = await response.Content.ReadAsStringAsync();
             if (!response.IsSuccessStatusCode)
             {
@@ -607,7 +612,7 @@ namespace HunterLibrary.Util
         /// <param name="gtToken"></param>
         public static async Task<string> QueryShpplierShopId(string gtToken)
         {
-            string url = "https://mall.95306.cn/proxy/user/shop/shop/queryShopInfoByShopId";
+            string url = MallHost + "/proxy/user/shop/shop/queryShopInfoByShopId";
             try
             {
                 var result = GetSimpleResponse(url, null, "POST", gtToken);
@@ -631,7 +636,7 @@ namespace HunterLibrary.Util
         
         public static string GetSupplierType(string gtToken)
         {
-            var getSupplierTypeUrl = "https://cg.95306.cn/proxy/zzsh/supplier/changeAddQualifications/getSupplierInfo";
+            var getSupplierTypeUrl = CgHost + "/proxy/zzsh/supplier/changeAddQualifications/getSupplierInfo";
             var result = GetSimpleResponse(getSupplierTypeUrl, null, "GET", gtToken);
             // Any missing step in result or data yields null, which falls through to the last
             // branch and is returned as is.

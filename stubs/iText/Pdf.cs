@@ -50,7 +50,7 @@ namespace iText.Kernel.Pdf
             var page = Document.AddPage();
             page.Width = XUnit.FromPoint(pageSize.GetWidth());
             page.Height = XUnit.FromPoint(pageSize.GetHeight());
-            return new PdfPage(page);
+            return new PdfPage();
         }
 
         internal void Close()
@@ -59,14 +59,9 @@ namespace iText.Kernel.Pdf
         }
     }
 
+    /// <summary>A page added to the document; the caller places images on it by page number.</summary>
     public class PdfPage
     {
-        internal PdfPage(PdfSharp.Pdf.PdfPage page)
-        {
-            Page = page;
-        }
-
-        internal PdfSharp.Pdf.PdfPage Page { get; }
     }
 
     public class PdfDocumentInfo

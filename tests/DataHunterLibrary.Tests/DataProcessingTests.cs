@@ -177,13 +177,15 @@ public class ExportToTaskTests
     {
         var db = Store.Fresh();
         var target = new SpiderTask { TaskName = "details", UserID = 1, ExcuteType = excuteType };
-        target.ExecuteUrl = target.BaseUrlParameters = "https://a.test/1\r\nhttps://a.test/2";
+        const string existing = "https://a.test/1\r\n\r\nhttps://a.test/2\n";
+        target.ExecuteUrl = target.BaseUrlParameters = existing;
         db.InsertSpiderTask(target);
         var rows = new List<object>
         {
             new Dictionary<string, object> { ["Link"] = "https://a.test/2" },
             new Dictionary<string, object> { ["Link"] = "https://a.test/3" },
             new Dictionary<string, object> { ["Title"] = "no link" },
+            new Dictionary<string, object> { ["Link"] = " " },
             new Dictionary<string, object> { ["Link"] = "https://a.test/3" },
         };
 
@@ -192,14 +194,7 @@ public class ExportToTaskTests
         var saved = db.GetSpiderTasks(target.SpiderTaskId);
         string expected = "https://a.test/1\nhttps://a.test/2\nhttps://a.test/3";
         Assert.Equal(expected, excuteType == 0 ? saved.ExecuteUrl : saved.BaseUrlParameters);
-        Assert.Equal("https://a.test/1\r\nhttps://a.test/2", excuteType == 0 ? saved.BaseUrlParameters : saved.ExecuteUrl);
-    }
-
-    [Fact]
-    public void DistinctArrayKeepsOrderAndDropsBlanks()
-    {
-        Assert.Equal("a\nb\nc", Utility.DistinctArray(["", "c", " ", "a"], "a\r\n\nb\n"));
-        Assert.Equal("x", Utility.DistinctArray(["x", "x"], ""));
+        Assert.Equal(existing, excuteType == 0 ? saved.BaseUrlParameters : saved.ExecuteUrl);
     }
 }
 

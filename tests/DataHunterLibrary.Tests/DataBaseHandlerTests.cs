@@ -88,7 +88,7 @@ public class SpiderDataStoreTests
         var db = Store.Fresh();
         var task = new SpiderTask { TaskName = "books", UserID = 1 };
         db.InsertSpiderTask(task);
-        foreach (var name in new[] { "Title", "UnitPrice" })
+        foreach (var name in new[] { "title", "unit price" })
         {
             db.InsertSpiderDataColumn(new SpiderDataColumn { SpiderTaskId = task.SpiderTaskId, ColumnName = name });
         }
@@ -123,12 +123,35 @@ public class SpiderDataStoreTests
         var (db, taskId) = TaskWithTable();
         db.InsertSpiderData(taskId, new() { ["Title"] = "Dune" });
 
-        db.AddSpiderDataColumn(taskId, "Author");
+        db.AddSpiderDataColumn(taskId, "in stock");
         db.CreateSpiderDataTable(taskId, ["Other"]);
+        db.InsertSpiderData(taskId, new() { ["Title"] = "Emma", ["in stock"] = "yes" });
 
-        var row = (IDictionary<string, object>)db.GetSpiderData(taskId).Single();
-        Assert.Equal("", row["Author"]);
-        Assert.DoesNotContain("Other", row.Keys);
+        var rows = db.GetSpiderData(taskId).Cast<IDictionary<string, object>>().ToList();
+        Assert.Equal(["", "yes"], rows.Select(r => r["InStock"]));
+        Assert.DoesNotContain("Other", rows[0].Keys);
+
+        db.DropSpiderDataColumn(taskId, "in stock");
+        Assert.DoesNotContain("InStock", ((IDictionary<string, object>)db.GetSpiderData(taskId).First()).Keys);
+    }
+
+    [Fact]
+    public void UpdatedModelKeepsItsRow()
+    {
+        var (db, taskId) = TaskWithTable();
+        foreach (var title in new[] { "Dune", "Emma", "Ulysses" })
+        {
+            db.InsertSpiderData(taskId, new() { ["Title"] = title });
+        }
+
+        var third = new ExcelDataModel { Id = 3, Fields = { ["unit price"] = "9" } };
+        db.UpdateSpiderData(third, taskId);
+        third.Fields["unit price"] = "11";
+        db.UpdateSpiderData(third, taskId);
+
+        Assert.Equal(3, third.Id);
+        var prices = db.GetSpiderData(taskId).Cast<IDictionary<string, object>>().Select(r => r["UnitPrice"]);
+        Assert.Equal([null, null, "11"], prices);
     }
 
     [Fact]
@@ -246,7 +269,11 @@ public class ImportStoreTests
         Assert.Equal(["Cid"], page.dynamicObjects.Cast<IDictionary<string, object>>().Select(r => r["Name"]));
         Assert.Equal(["Ann", "Bob", "Cid"], db.GetImportData("oslo", "Name", appId));
 
-        Assert.Equal(rows[2].Id, db.GetExcelData(rows[2].Id, appId).Id);
+        var cid = db.GetExcelData(rows[2].Id, appId);
+        Assert.Equal((rows[2].Id, "Cid", "Oslo", 2), (cid.Id, cid.Fields["Name"], cid.Fields["City"], cid.Fields.Count));
+        cid.Fields["City"] = "Lima";
+        db.UpdateImportData(cid, appId);
+        Assert.Equal("Lima", db.GetExcelData(cid.Id, appId).Fields["City"]);
         db.DeleteImportData(appId, rows[2].Id);
         Assert.Null(db.GetExcelData(rows[2].Id, appId));
         Assert.Equal(2, db.GetAllImportData(appId).Count());

@@ -647,10 +647,8 @@ namespace HunterLibrary.SqliteDb
                     StringBuilder createTableQuery = new StringBuilder($"CREATE TABLE {tableName} (Id INTEGER PRIMARY KEY AUTOINCREMENT");
                     foreach (string column in columns)
                     {
-                        // Column names pass through RemoveSpacesAndCapitalize here. Inserts and
-                        // updates apply the same transform, so lookups must use the transformed
-                        // name. DeleteRepeatSpiderData and DeleteEmptySpiderData use ColumnName
-                        // without it.
+                        // Column names pass through RemoveSpacesAndCapitalize here. Inserts,
+                        // updates, deletes and column changes apply the same transform.
                         createTableQuery.Append($", {QuoteIdentifier(column.RemoveSpacesAndCapitalize())} TEXT");
                     }
                     // These bookkeeping columns are added to every task table. If a selected
@@ -676,12 +674,11 @@ namespace HunterLibrary.SqliteDb
                 // 检查表是否存在
                 string checkTableQuery = "SELECT name FROM sqlite_master WHERE type='table' AND name=@tableName";
                 var existingTables = dbConnection.Query<string>(checkTableQuery, new { tableName = tableName });
-                // If the table does not exist yet, nothing happens. Unlike CreateSpiderDataTable,
-                // this column name is quoted without the RemoveSpacesAndCapitalize transform.
+                // If the table does not exist yet, nothing happens.
                 if (existingTables.Any())
                 {
                     // 构建添加列的 SQL 语句
-                    StringBuilder addColumnQuery = new StringBuilder($"ALTER TABLE {tableName} ADD COLUMN {QuoteIdentifier(column)} TEXT DEFAULT ''");
+                    StringBuilder addColumnQuery = new StringBuilder($"ALTER TABLE {tableName} ADD COLUMN {QuoteIdentifier(column.RemoveSpacesAndCapitalize())} TEXT DEFAULT ''");
                     dbConnection.Execute(addColumnQuery.ToString());
                 }
             }
@@ -739,8 +736,7 @@ namespace HunterLibrary.SqliteDb
                     index++;
                 }
                 parameterObject.Add("Id", data.Id);
-                var ret = dbConnection.Execute(query, parameterObject);
-                data.Id = ret;
+                dbConnection.Execute(query, parameterObject);
             }
         }
 
@@ -760,7 +756,7 @@ namespace HunterLibrary.SqliteDb
                 {
                     if (GroupByColumns.Length > 0)
                         GroupByColumns.Append(", ");
-                    GroupByColumns.Append(QuoteIdentifier(column.ColumnName));
+                    GroupByColumns.Append(QuoteIdentifier(column.ColumnName.RemoveSpacesAndCapitalize()));
                 }
                 // Keeps the row with the lowest Id in each group of identical values and deletes
                 // the rest. GROUP BY puts NULLs in the same group, so rows that differ only by
@@ -790,7 +786,7 @@ namespace HunterLibrary.SqliteDb
                     // A row is deleted only when every defined column is NULL or empty. One filled
                     // column keeps the row. With no defined columns the WHERE clause is empty and
                     // the statement fails.
-                    GroupByColumns.Append($@"({QuoteIdentifier(column.ColumnName)} IS NULL OR {QuoteIdentifier(column.ColumnName)} == '')");
+                    GroupByColumns.Append($@"({QuoteIdentifier(column.ColumnName.RemoveSpacesAndCapitalize())} IS NULL OR {QuoteIdentifier(column.ColumnName.RemoveSpacesAndCapitalize())} == '')");
                 }
                 string sql = $@"DELETE FROM {tableName} WHERE {GroupByColumns.ToString()};";
                 dbConnection.Execute(sql);
@@ -953,7 +949,7 @@ namespace HunterLibrary.SqliteDb
                 if (existingTables.Any())
                 {
                     // 删除列
-                    StringBuilder addColumnQuery = new StringBuilder($"ALTER TABLE {tableName} DROP COLUMN {QuoteIdentifier(column)};");
+                    StringBuilder addColumnQuery = new StringBuilder($"ALTER TABLE {tableName} DROP COLUMN {QuoteIdentifier(column.RemoveSpacesAndCapitalize())};");
                     dbConnection.Execute(addColumnQuery.ToString());
                 }
             }
@@ -1658,8 +1654,7 @@ namespace HunterLibrary.SqliteDb
                     index++;
                 }
                 parameterObject.Add("Id", data.Id);
-                var ret = dbConnection.Execute(query, parameterObject);
-                data.Id = ret;
+                dbConnection.Execute(query, parameterObject);
             }
         }
 
@@ -1826,10 +1821,11 @@ namespace HunterLibrary.SqliteDb
             queryBuilder.Append("SELECT * FROM " + tableName + " WHERE Id = @Id");
             using (IDbConnection dbConnection = new SqliteConnection(_connectionString))
             {
-                // Dapper maps the row columns onto ExcelDataModel by name. QuerySingleOrDefault
+                // The row's columns but Id and UserId go into Fields by name. QuerySingleOrDefault
                 // returns null when nothing matches and throws if more than one row matches. No
                 // UserId filter is applied.
-                return dbConnection.QuerySingleOrDefault<ExcelDataModel>(queryBuilder.ToString(), new { Id = id });
+                var row = (IDictionary<string, object>)dbConnection.QuerySingleOrDefault(queryBuilder.ToString(), new { Id = id });
+                return row == null ? null : new ExcelDataModel { Id = Convert.ToInt32(row["Id"]), Fields = row.Where(kv => kv.Key != "Id" && kv.Key != "UserId").ToDictionary(kv => kv.Key, kv => kv.Value) };
             }
         }
         /// <summary>

@@ -24,12 +24,12 @@ public class LocalizationTests
     }
 
     [Theory]
-    [InlineData("")]
-    [InlineData("zh-CN")]
-    public void MessagesComeFromTheResourceTable(string culture)
+    [InlineData("", "Collection finished.")]
+    [InlineData("zh-CN", "Data Collection Is Complete!")]
+    public void MessagesComeFromTheResourceTable(string culture, string complete)
     {
-        // No zh-CN satellite assembly exists, so zh-CN falls back to the neutral table.
-        Assert.Equal("Collection finished.", WithCulture(culture, m => m["Message_SpiderData_Complated"]));
+        // zh-CN reads its own table, and the neutral one for a key that table lacks.
+        Assert.Equal(complete, WithCulture(culture, m => m["Message_SpiderData_Complated"]));
         Assert.Equal("Failed to open Excel file.", WithCulture(culture, m => m["Message_Error_OpenExcelFile"]));
         Assert.Null(WithCulture(culture, m => m["No_Such_Key"]));
     }

@@ -50,6 +50,15 @@ public sealed class PdfDocument : IDisposable
         int height = pageReader.GetPageHeight();
         var renderFlags = flags.HasFlag(PdfRenderFlags.Annotations) ? RenderFlags.RenderAnnotations : (RenderFlags)0;
         byte[] bgra = pageReader.GetImage(renderFlags);
+        // PDFium's blank paper is transparent black: make it transparent white, so a caller that
+        // drops the alpha channel gets white paper.
+        for (int i = 3; i < bgra.Length; i += 4)
+        {
+            if (bgra[i] == 0)
+            {
+                bgra[i - 3] = bgra[i - 2] = bgra[i - 1] = 255;
+            }
+        }
 
         var bitmap = new Bitmap(width, height, PixelFormat.Format32bppArgb);
         var data = bitmap.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.WriteOnly, PixelFormat.Format32bppArgb);

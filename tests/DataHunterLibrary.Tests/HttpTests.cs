@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Net;
 using System.Net.Http;
 using System.Net.Sockets;
@@ -124,7 +125,8 @@ public class HttpTests(Services services) : IClassFixture<Services>
     [Fact]
     public async Task APdfIsUploadedAsImagePagesThenRegistered()
     {
-        _standIn.Files["src/report.pdf"] = new StoredFile("report.pdf", TestFiles.Pdf((72, 144), (144, 72)));
+        // A red box 36 points wide, its centre 36 points from the lower left corner of each page.
+        _standIn.Files["src/report.pdf"] = new StoredFile("report.pdf", TestFiles.Pdf("1 0 0 rg 18 18 36 36 re f", (72, 144), (144, 72)));
 
         var uploaded = await HttpClientUtility.BeforeUploadFileByPlaywrightAsync(_standIn.BaseUrl + "/files/src/report.pdf", "F1", "8501", "token-6");
 
@@ -141,6 +143,10 @@ public class HttpTests(Services services) : IClassFixture<Services>
         {
             var image = (PdfDictionary)((PdfReference)page.Resources.Elements.GetDictionary("/XObject")!.Elements.Values.Single()!).Value;
             Assert.Equal(("/Image", "/DCTDecode"), (image.Elements.GetName("/Subtype"), image.Elements.GetName("/Filter")));
+            // Rendered at 300 dpi: blank paper stays white, the box stays red.
+            using var jpeg = new Bitmap(new MemoryStream(image.Stream.Value));
+            int boxY = (int)(Math.Round(page.Height.Point) - 36) * 300 / 72;
+            Assert.Equal([(7, 7, 7), (7, 0, 0)], new[] { jpeg.GetPixel(20, 20), jpeg.GetPixel(150, boxY) }.Select(c => (c.R / 32, c.G / 32, c.B / 32)));
         }
 
         var registered = await HttpClientUtility.AfterUploadFileByPlaywrightAsync(data, "token-6");

@@ -15,14 +15,18 @@ public static class TestFiles
     }
 
     /// <summary>A PDF of blank pages, each width x height points.</summary>
-    public static byte[] Pdf(params (int width, int height)[] pages)
+    public static byte[] Pdf(params (int width, int height)[] pages) => Pdf("", pages);
+
+    /// <summary>A PDF whose pages, each width x height points, all draw one content stream.</summary>
+    public static byte[] Pdf(string content, params (int width, int height)[] pages)
     {
         var objects = new List<string>
         {
             "<< /Type /Catalog /Pages 2 0 R >>",
             $"<< /Type /Pages /Kids [{string.Join(" ", pages.Select((_, i) => $"{i + 3} 0 R"))}] /Count {pages.Length} >>",
         };
-        objects.AddRange(pages.Select(p => $"<< /Type /Page /Parent 2 0 R /MediaBox [0 0 {p.width} {p.height}] >>"));
+        objects.AddRange(pages.Select(p => $"<< /Type /Page /Parent 2 0 R /MediaBox [0 0 {p.width} {p.height}] /Contents {pages.Length + 3} 0 R >>"));
+        objects.Add($"<< /Length {content.Length} >>\nstream\n{content}\nendstream");
         var pdf = new StringBuilder("%PDF-1.4\n");
         var offsets = new List<int>();
         for (int i = 0; i < objects.Count; i++)

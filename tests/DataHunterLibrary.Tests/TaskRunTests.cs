@@ -47,6 +47,23 @@ public class RecordedActionTests
     }
 
     [Fact]
+    public void AScrollKeepsItsPositionThroughTheReplayPreparation()
+    {
+        string recorded = """
+            [{"type":"input","selector":{"type":"id","value":"item"},"value":"b","timestamp":100},
+             {"type":"scroll","x":0,"y":640.5,"timestamp":200},
+             {"type":"input","selector":{"type":"id","value":"city"},"value":"L","timestamp":300}]
+            """;
+        var actions = JsonSerializer.Deserialize<List<ActionInfo>>(recorded)!;
+
+        Utility.RetainLastInputType(actions, ["boots", "Lyon"]);
+        Utility.AdjustTimestamps(actions);
+
+        var scroll = JsonDocument.Parse(JsonSerializer.Serialize(actions)).RootElement[1];
+        Assert.Equal(("scroll", 0, 640.5), (scroll.GetProperty("type").GetString(), scroll.GetProperty("x").GetDouble(), scroll.GetProperty("y").GetDouble()));
+    }
+
+    [Fact]
     public void GapsAreClampedAndTheWaitFollows()
     {
         var actions = new List<ActionInfo> { Act("click", "a", 1000), Act("click", "b", 1200), Act("click", "c", 9000), Act("click", "d", 8500), Act("click", "e", 8600) };

@@ -9,4 +9,6 @@ public class ActionInfo
     public double timestamp {  get; set; }
     public string? type { get; set; }
     public string? value { get; set; }
+    public double? x { get; set; }
+    public double? y { get; set; }
 }

@@ -182,7 +182,7 @@ namespace HunterLibrary.Views
                     {
                         string parameter = exectueClass.GetParameter(Idx).Trim().Replace((char)160, ' ').Replace(',', ' ').Replace('，', ' ').Replace('\t', ' ');
 
-                        Utility.RetainLastInputType(actionList, parameter.Split(' ').ToList());
+                        Utility.RetainLastInputType(actionList, parameter.Split(' ', StringSplitOptions.RemoveEmptyEntries).ToList());
                     }
                     else
                     {
@@ -348,7 +348,7 @@ namespace HunterLibrary.Views
 
                     foreach (KeyValuePair<string, object> keyValuePair in itemKeyValuePairs)
                     {
-                        var s = JToken.FromObject(keyValuePair.Value).ToString(Formatting.None);
+                        var s = (keyValuePair.Value == null ? JValue.CreateNull() : JToken.FromObject(keyValuePair.Value)).ToString(Formatting.None);
                         body = body.Replace("{" + keyValuePair.Key + "}", s);
                     }
 

@@ -18,8 +18,9 @@ public class PlotTests
         Assert.Equal("Sales", line.Title);
         Assert.Equal([new DataPoint(0, 3), new DataPoint(1, 5), new DataPoint(2, 4)], ((LineSeries)line.Series.Single()).Points);
         var axis = Assert.IsType<CategoryAxis>(line.Axes.Single());
-        Assert.Equal(AxisPosition.Left, axis.Position);
+        Assert.Equal(AxisPosition.Bottom, axis.Position);
         Assert.Equal(["a", "b", "c"], axis.Labels);
+        AssertOxyPlotAccepts(line);
 
         var bar = new PlotViewModel(PlotType.BAR, null, ["a", "b", "c"], Values).Model;
         Assert.Equal(Values, ((BarSeries)bar.Series.Single()).Items.Select(i => i.Value));
@@ -58,13 +59,22 @@ public class PlotTests
 
         var bar = new PlotViewModel(PlotType.BAR, null, xs, Values).Model;
         Assert.IsType<BarSeries>(bar.Series.Single());
-        Assert.Equal(AxisPosition.Left, bar.Axes.Single().Position);
+        var labels = Assert.IsType<CategoryAxis>(bar.Axes.Single());
+        Assert.Equal(AxisPosition.Left, labels.Position);
+        Assert.Equal([1.5.ToString(), "2", "8"], labels.Labels);
+        AssertOxyPlotAccepts(bar);
 
         var pie = new PlotViewModel(PlotType.PIE, null, xs, Values).Model;
         Assert.Equal([1.5.ToString(), "2", "8"], ((PieSeries)pie.Series.Single()).Slices.Select(s => s.Label));
         Assert.Empty(pie.Axes);
 
         Assert.Empty(new PlotViewModel(PlotType.NONE, null, ["a"], [1]).Model.Series);
+    }
+
+    private static void AssertOxyPlotAccepts(PlotModel model)
+    {
+        ((IPlotModel)model).Update(true);
+        Assert.Null(model.GetLastPlotException());
     }
 
     [Fact]

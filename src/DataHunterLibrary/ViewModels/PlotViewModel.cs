@@ -206,7 +206,7 @@ public class PlotViewModel : ViewModelBase
     private CategoryAxis? CreateCategoryAxis()
     {
         if (this.Type == PlotType.PIE || this.Type == PlotType.NONE) return null;
-        CategoryAxis categoryAxis = new CategoryAxis() { Position = AxisPosition.Left };     
+        CategoryAxis categoryAxis = new CategoryAxis() { Position = this.Type == PlotType.LINE ? AxisPosition.Bottom : AxisPosition.Left };     
         categoryAxis.Labels.AddRange(CategoryAxis!); 
         return categoryAxis;
     }
@@ -241,9 +241,16 @@ public class PlotViewModel : ViewModelBase
         return axis;
 
     }
-    private LinearAxis? CreateLinearAxis()
+    private Axis? CreateLinearAxis()
     {
         if (this.Type == PlotType.PIE) return null;
+        // Bars show the numbers as category labels on the left axis, as the date form does.
+        if (this.Type == PlotType.BAR)
+        {
+            CategoryAxis categoryAxis = new CategoryAxis { Position = AxisPosition.Left };
+            categoryAxis.Labels.AddRange(LinearAxis!.Select(x => x.ToString()));
+            return categoryAxis;
+        }
         LinearAxis linearYAxis = new LinearAxis
         {
             Minimum = LinearAxis!.Min(),
@@ -253,9 +260,6 @@ public class PlotViewModel : ViewModelBase
         {
             case PlotType.LINE:
                 linearYAxis.Position = AxisPosition.Bottom;
-                break;
-            case PlotType.BAR:
-                linearYAxis.Position = AxisPosition.Left;
                 break;
         }
         return linearYAxis;

@@ -18,9 +18,9 @@ namespace DataHunterLibrary.Util.DynamicNamespace
             // 复制原样式的所有Setter
             foreach (var setter in originalStyle.Setters)
             {
-                // Setters are already inherited through BasedOn, and copying them as well lets
-                // UpdateOrAddSetter find and override them locally.
-                customizeStyle.Setters.Add(setter);
+                // Setters are already inherited through BasedOn, and copying them as new Setters
+                // lets UpdateOrAddSetter override them locally without touching the original.
+                customizeStyle.Setters.Add(setter is Setter s ? new Setter(s.Property, s.Value, s.TargetName) : setter);
             }
 
             // 更新或添加新的Setter

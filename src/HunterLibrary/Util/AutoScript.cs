@@ -66,7 +66,7 @@ namespace HunterLibrary.Util
                             } else {
                                 rectPosition = e.target.getBoundingClientRect();
                             }
-                            recommendElementNew = e;
+                            if (rectText === recommendText) recommendElementNew = e;
                             rectText.setAttribute(""x"", rectPosition.x + 5);
                             rectText.setAttribute(""y"", rectPosition.y + 14);
                             rextTextBg.setAttribute(""x"", rectPosition.x);
@@ -437,7 +437,7 @@ namespace HunterLibrary.Util
                         window.selectedElement = e.target;
                         updateRectPosition(window.selectedElement, selectedRect);
                         updateTextPosition(window.selectedElement, selectedText, selectedTextBg);
-                        if (window.selectedElementYellow && window.selectedElementYellow !== window.selectedElement) {
+                        if (window.selectedElementYellow) {
                             window.selectedElementYellow.className = window.selectedElementYellow.originalBoxStyle;
                             resetRectPosition(hoverRect);
                         }
@@ -620,7 +620,7 @@ namespace HunterLibrary.Util
                         window.selectedElement = e.target;
                         updateRectPosition(window.selectedElement, selectedRect);
                         updateTextPosition(window.selectedElement, selectedText, selectedTextBg);
-                        if (window.selectedElementYellow && window.selectedElementYellow !== window.selectedElement) {
+                        if (window.selectedElementYellow) {
                             window.selectedElementYellow.className = window.selectedElementYellow.originalBoxStyle;
                             resetRectPosition(hoverRect);
                         }
@@ -965,7 +965,7 @@ if (mainElement) {
             console.log('未找到表头元素');
         }
     }
-    domresult.firstDuplicate = findFirstValidChild(mainElement).outerHTML;
+    domresult.firstDuplicate = findFirstValidChild(mainElement)?.outerHTML;
 } else {
   console.log('没有找到主要的列表元素');
 }
@@ -1134,6 +1134,7 @@ if (nextPageElement && !nextPageElement.classList.contains('disabled')) {
         public static string OverlayScript = @"
             // 检查是否已存在具有该 ID 的元素
             var existingOverlay = document.getElementById('overlay');
+            var overlay = existingOverlay;
             if (!existingOverlay) {
                 var overlay = document.createElement('div');
                 overlay.id = 'overlay';
@@ -1355,7 +1356,7 @@ function getXPath(element, parent = document.body, deep = 10) {
         currentElement = currentElement.parentNode;
     }
 
-    let xpath = `/${pathSegments.join('/')}`;
+    let xpath = `${isMatchId ? '/html/body' : ''}/${pathSegments.join('/')}`;
     if (isMatchId && element.id) {
         xpath = `//${element.tagName.toLowerCase()}[@id=""${element.id}""]`;
     }
@@ -1747,13 +1748,13 @@ function isList(node) {
 
   node.childNodes.forEach(child => {
     let { classList } = child
-    if (classList.length === 0) {
+    if (!classList || classList.length === 0) {
       const grandsons = child.childNodes;
       if (grandsons.length === 0) {
         return
       }
       classList = grandsons[0].classList
-      if (classList.length === 0) {
+      if (!classList || classList.length === 0) {
         return
       }
     }
@@ -1779,7 +1780,7 @@ function deleteUnused(node, className) {
   for (let i = 0; i < childNodes.length; i++) {
     const child = childNodes[i]
     let { classList } = child
-    if (classList.length === 0) {
+    if (!classList || classList.length === 0) {
       const grandsons = child.childNodes;
       if (grandsons.length === 0) {
         continue
@@ -1787,7 +1788,7 @@ function deleteUnused(node, className) {
         classList = grandsons[0].classList
       }
     }
-    if (!classList.contains(className)) {
+    if (!classList || !classList.contains(className)) {
       container.appendChild(child.cloneNode(true))
     } else {
       container.appendChild(child.cloneNode(true))

@@ -248,6 +248,8 @@ public class AppTreeTests
         int c = ProcessedDataTests.TaskWithRows(db, "c");
         db.InsertSpiderTaskExport(new SpiderTaskExport { SpiderTaskId = a, ExportTaskID = b });
         db.InsertSpiderTaskExport(new SpiderTaskExport { SpiderTaskId = b, ExportTaskID = c });
+        // An export back to the start of the chain is not followed again.
+        db.InsertSpiderTaskExport(new SpiderTaskExport { SpiderTaskId = c, ExportTaskID = a });
         var app = new CustomizeAPP { CustomizeAPPName = "chain" };
         db.InsertCustomizeAPP(app);
         db.InsertImportDataColumn(new ImportDataColumn { CustomizeAPPId = app.CustomizeAPPId, ColumnName = "X", SpiderTaskId = a });

@@ -72,6 +72,8 @@ public class HttpTests(Services services) : IClassFixture<Services>
         var posted = HttpClientUtility.GetResponse(Data, item);
         Assert.Equal("red apple", posted!["itemName"]!.ToString());
         Assert.Equal(("POST", "application/json"), (Last().Method, Last().Headers["Accept"]));
+        HttpClientUtility.GetResponse(Data, new { ids = new[] { 1, 2 } });
+        Assert.Equal("{\"ids\":[1,2]}", Last().Body);
 
         var put = HttpClientUtility.GetResponse(Data, item, "PUT");
         Assert.Equal("red apple", put!["ItemName"]!.ToString());
@@ -87,6 +89,18 @@ public class HttpTests(Services services) : IClassFixture<Services>
 
         var unreachable = HttpClientUtility.GetResponse($"http://127.0.0.1:{TestFiles.FreePort()}/data", null!, "GET");
         Assert.Equal(-1, unreachable!["code"]!.Value<int>());
+
+        // The supplier lookup reads no type from that object's error text.
+        string cgHost = HttpClientUtility.CgHost;
+        HttpClientUtility.CgHost = $"http://127.0.0.1:{TestFiles.FreePort()}";
+        try
+        {
+            Assert.Null(HttpClientUtility.GetSupplierType("platform-token"));
+        }
+        finally
+        {
+            HttpClientUtility.CgHost = cgHost;
+        }
     }
 
     [Fact]

@@ -85,8 +85,8 @@ public class ProcessTests
         int first = ProcessUtil.StartProcess("sleep", "sleep", arguments);
         using var process = Process.GetProcessById(first);
         process.WaitForExit();
-        Thread.Sleep(200);
 
+        // Started again at once, before the library has seen the exit.
         int second = ProcessUtil.StartProcess("sleep", "sleep", arguments);
 
         Assert.True(first > 0);

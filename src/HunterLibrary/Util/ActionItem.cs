@@ -1,5 +1,6 @@
 using System.Text.Json;
 using System;
+using System.Globalization;
 namespace HunterLibrary.Util
 {
     /// <summary>
@@ -15,8 +16,9 @@ namespace HunterLibrary.Util
             {
                 // Goes through the text form so both JSON numbers and quoted numbers parse; a
                 // fractional value is truncated toward zero, e.g. 1700000000123.9 becomes
-                // 1700000000123, and anything unparseable yields 0.
-                if (double.TryParse(timestamp.ToString(), out double result))
+                // 1700000000123, and anything unparseable yields 0. JSON numbers use a dot whatever
+                // the machine's culture.
+                if (double.TryParse(timestamp.ToString(), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double result))
                 {
                     return (long)result;
                 }

@@ -176,7 +176,7 @@ namespace HunterLibrary.Util
                                 {
                                     PropertyNamingPolicy = System.Text.Json.JsonNamingPolicy.CamelCase, // 保持驼峰命名
                                     WriteIndented = false, // 禁用格式化输出，避免影响签名
-                                    ReferenceHandler = System.Text.Json.Serialization.ReferenceHandler.Preserve // 防止循环引用
+                                    ReferenceHandler = System.Text.Json.Serialization.ReferenceHandler.IgnoreCycles // 防止循环引用
                                 });
                     
                         var content = new StringContent(jsonString, Encoding.UTF8, mediaType);
@@ -225,9 +225,8 @@ namespace HunterLibrary.Util
         {
             try
             {
-                // The whole URL is unescaped before parsing and the last segment is unescaped
-                // again, so a name holding an escaped percent sign is decoded twice.
-                var uri = new Uri(Uri.UnescapeDataString(url));
+                // Only the last segment is unescaped, so an escaped ?, # or % stays in the name.
+                var uri = new Uri(url);
                 var segments = uri.Segments;
                 if (segments.Length > 0)
                 {
@@ -638,9 +637,10 @@ namespace HunterLibrary.Util
         {
             var getSupplierTypeUrl = CgHost + "/proxy/zzsh/supplier/changeAddQualifications/getSupplierInfo";
             var result = GetSimpleResponse(getSupplierTypeUrl, null, "GET", gtToken);
-            // Any missing step in result or data yields null, which falls through to the last
+            // Any missing step in result or data, or data that is not an object (the error text
+            // of a failed request, or JSON null), yields null, which falls through to the last
             // branch and is returned as is.
-            var supplierType = result?["data"]?.Value<string>("supplierType");
+            var supplierType = (result?["data"] as JObject)?.Value<string>("supplierType");
             if (supplierType == "平台型供应商")
             {
                 return "02";

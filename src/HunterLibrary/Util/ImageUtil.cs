@@ -12,6 +12,7 @@ namespace HunterLibrary.Util
         {
             // GDI+ keeps 24bpp pixels as blue, green, red bytes, so each 3-byte group comes out in
             // that order.
+            Bitmap converted = null;
             if (bmp.PixelFormat != PixelFormat.Format24bppRgb)
             {
                 // 创建一个新的 24bpp 的 Bitmap 对象，并将原来的图像复制到新的 Bitmap 对象上
@@ -20,7 +21,7 @@ namespace HunterLibrary.Util
                 {
                     g.DrawImage(bmp, 0, 0);
                 }
-                bmp = newBmp;
+                bmp = converted = newBmp;
             }
 
             Rectangle rect = new Rectangle(0, 0, bmp.Width, bmp.Height);
@@ -36,6 +37,7 @@ namespace HunterLibrary.Util
             // height bytes.
             Marshal.Copy(bmpData.Scan0, rgbValsWithStride, 0, rgbValsWithStride.Length);
             bmp.UnlockBits(bmpData);
+            converted?.Dispose();
 
             // 由于 stride 可能会比 width * 3 的值要大，因此需要将多余的数据删除
             byte[] rgbVals = new byte[width * height * 3];
@@ -65,8 +67,8 @@ namespace HunterLibrary.Util
             double[,] imgGray = ResizeAndGrayscale(bmp, 32, 32);
             double[,] imgDct = DCT2D(imgGray);
 
-            // 按行展开DCT结果，跳过第一个数后取64个数的平均值
-            double avg = imgDct.Cast<double>().Skip(1).Take(64).Average();
+            // 按行展开左上8x8的DCT结果，跳过第一个数后取其余63个数的平均值
+            double avg = Enumerable.Range(1, 63).Select(i => imgDct[i / 8, i % 8]).Average();
 
             ulong hash = 0;
             for (int i = 0; i < 64; ++i)
@@ -92,7 +94,8 @@ namespace HunterLibrary.Util
         public static double[,] ResizeAndGrayscale(Bitmap bmp, int width, int height)
         {
             // Transparent areas are first flattened onto white, so they hash the same as white.
-            var resized = new Bitmap(PreprocessImage(bmp), new Size(width, height));
+            using var preprocessed = PreprocessImage(bmp);
+            using var resized = new Bitmap(preprocessed, new Size(width, height));
             var grayscale = new double[height, width];
 
             for (int y = 0; y < height; y++)

@@ -56,11 +56,11 @@ namespace HunterLibrary.Util
                 using (Mat img = BitmapConverter.ToMat(bitmap))
                 {
                     // 将图像转换为灰度图
-                    Mat gray = new Mat();
+                    using Mat gray = new Mat();
                     Cv2.CvtColor(img, gray, ColorConversionCodes.BGR2GRAY);
 
                     // 应用阈值
-                    Mat binary = new Mat();
+                    using Mat binary = new Mat();
                     // BinaryInv turns dark frame lines white so FindContours can trace them. The
                     // block size of 11 and the constant of 2 set how the local threshold adapts.
                     Cv2.AdaptiveThreshold(gray, binary, 255, AdaptiveThresholdTypes.GaussianC, ThresholdTypes.BinaryInv, 11, 2);
@@ -117,8 +117,9 @@ namespace HunterLibrary.Util
         /// <returns></returns>
         public static bool PicScaleTemplateMatching(Bitmap largeImage, Bitmap smallImage,  double threshold = 0.8, double secondCheckThreshold = 0.5, string windowName = "", double minScale = 0.5, double maxScale = 2.0, double scaleStep = 0.1)
         {
-            Mat imm = BitmapConverter.ToMat(largeImage).Clone();
-            Mat iqm = BitmapConverter.ToMat(smallImage).Clone();
+            using Mat largeMat = BitmapConverter.ToMat(largeImage), smallMat = BitmapConverter.ToMat(smallImage);
+            using Mat imm = largeMat.Clone();
+            using Mat iqm = smallMat.Clone();
             Cv2.CvtColor(imm, imm, ColorConversionCodes.BGR2GRAY);
             Cv2.CvtColor(iqm, iqm, ColorConversionCodes.BGR2GRAY);
             // CCoeffNormed scores lie in [-1, 1], so the first scale almost always replaces this
@@ -131,12 +132,12 @@ namespace HunterLibrary.Util
             for (double scale = minScale; scale <= maxScale; scale += scaleStep)
             {
                 // 放缩小图标
-                Mat scaledTemplate = new Mat();
+                using Mat scaledTemplate = new Mat();
                 Cv2.Resize(iqm, scaledTemplate, new Size(), scale, scale);
                 //注意，如果不添加颜色转换为大图的颜色，很可能出现遍历不到的问题，这里的意思很简单：简而言之，"CV_8UC1 不等于 CV_8UC4" 这句话意味着两种不同类型的矩阵都不符合 ConvertTo 方法的预期类型，因此该方法什么也不会做。在使用 cv::TemplateMatching 函数时，输入图像的数据类型必须一致，因此需要先将输入图像的数据类型转换为相同的类型。
                 scaledTemplate.ConvertTo(scaledTemplate, imm.Type());
                 // 匹配图像
-                Mat result = new Mat();
+                using Mat result = new Mat();
                 // The scaled template must not exceed the large image in width or height. For an
                 // image W wide and a template w wide, the result is W-w+1 wide, so maxLoc plus the
                 // template size stays inside the image.
@@ -167,7 +168,7 @@ namespace HunterLibrary.Util
             // 描述匹配结果
             Scalar color = new Scalar(0, 165, 255);  // 设置为橙色
             int thickness = 8;  // 设置线宽，数值越大线条越粗
-            Mat newSmallImage = new Mat();
+            using Mat newSmallImage = new Mat();
             Cv2.Resize(iqm, newSmallImage, new Size(), scaleRatio, scaleRatio);
             // This is the fallback for near misses. A score at or above secondCheckThreshold but
             // below threshold gets a perceptual-hash check.
@@ -177,7 +178,9 @@ namespace HunterLibrary.Util
                 Rect updateRect = new Rect(bestMatchLocation.X, bestMatchLocation.Y, newSmallImage.Width, newSmallImage.Height);
                 // The crop uses the template size at the best scale, so it covers the same area
                 // that was scored.
-                var OldHash = ImageUtil.ComputeHash(new Mat(imm, updateRect).ToBitmap());
+                using Mat oldRegion = new Mat(imm, updateRect);
+                using Bitmap oldBitmap = oldRegion.ToBitmap();
+                var OldHash = ImageUtil.ComputeHash(oldBitmap);
                 ulong NewHash = ImageUtil.ComputeHash(smallImage);
                 var of = ImageUtil.HammingDistance(OldHash, NewHash);
                 // A Hamming distance below 7 counts as a match. It returns before the preview

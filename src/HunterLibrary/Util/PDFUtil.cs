@@ -73,7 +73,8 @@ namespace HunterLibrary.Util
             }
             catch (Exception ed)
             {
-                // Any failure drops the pages already rendered and returns an empty list.
+                // Any failure disposes the pages already rendered and returns an empty list.
+                list.ForEach(image => image.Dispose());
                 return new List<Image>();
             }
 
@@ -112,6 +113,7 @@ namespace HunterLibrary.Util
             {
                 Console.WriteLine("PDF 转图片失败：" + ex.Message);
                 // Returns an empty list on failure, matching pdfFileToImage.
+                images.ForEach(image => image.Dispose());
                 return new List<Image>();
             }
 

@@ -14,16 +14,26 @@ namespace HunterLibrary.Util
         {
             // Processes are tracked by their argument string, so the same arguments never start a
             // second copy while one is running.
-            if (dicProcess.ContainsKey(arguments))
+            if (dicProcess.TryGetValue(arguments, out int processId))
             {
-                // Throws if the stored id no longer belongs to a running process.
-                Process process = Process.GetProcessById(dicProcess[arguments]);
-
-                if (process != null && !process.HasExited)
+                // A stored id that no longer belongs to a running process leaves process null.
+                Process process = null;
+                try
                 {
-                    // 如果进程存在且未退出，激活已有窗口
-                    BringToFront(process);
-                    return true;
+                    process = Process.GetProcessById(processId);
+                }
+                catch (ArgumentException)
+                {
+                }
+
+                using (process)
+                {
+                    if (process != null && !process.HasExited)
+                    {
+                        // 如果进程存在且未退出，激活已有窗口
+                        BringToFront(process);
+                        return true;
+                    }
                 }
             }
 
@@ -53,7 +63,7 @@ namespace HunterLibrary.Util
                 };
 
                 // Recorded after the exit handler is attached; a process that exits instantly may
-                // leave a stale entry.
+                // leave a stale entry, which IsProcessRunning then treats as not running.
                 dicProcess[arguments] = process.Id;
 
                 return process.Id;

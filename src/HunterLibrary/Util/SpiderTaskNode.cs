@@ -22,11 +22,11 @@ namespace HunterLibrary.Util
         {
         }
         /// <summary>
-        /// Recursion follows exports with no visited set, so an export chain that loops back to an
-        /// earlier task never terminates.
+        /// Recursion follows exports, but not one that leads back to a task earlier in the chain.
         /// </summary>
-        public SpiderTaskNode(DataBaseHandler dataBaseHandler, SpiderTaskExport spiderTaskExport)
+        public SpiderTaskNode(DataBaseHandler dataBaseHandler, SpiderTaskExport spiderTaskExport, HashSet<int>? earlierTasks = null)
         {
+            earlierTasks = new HashSet<int>(earlierTasks ?? new HashSet<int>()) { spiderTaskExport.SpiderTaskId, spiderTaskExport.ExportTaskID };
             childSpiderTask = new List<SpiderTaskNode>();
             this.spiderTaskExport = spiderTaskExport;
             var childTasks = dataBaseHandler.GetSpiderTaskExports(spiderTaskExport.ExportTaskID);
@@ -37,9 +37,9 @@ namespace HunterLibrary.Util
             var (columns, datas) = DataUtility.GetSpiderData(dataBaseHandler, spiderTaskExport.ExportTaskID);
             this.spiderDatas = datas.ToList();
             this.spiderDataColumns = dataBaseHandler.GetSpiderDataColumnsWithSpiderTaskId(spiderTaskExport.ExportTaskID).ToList();
-            foreach (var childTask in childTasks)
+            foreach (var childTask in childTasks.Where(t => !earlierTasks.Contains(t.ExportTaskID)))
             {
-                var child = new SpiderTaskNode(dataBaseHandler, childTask);
+                var child = new SpiderTaskNode(dataBaseHandler, childTask, earlierTasks);
                 childSpiderTask.Add(child);
             }
         }

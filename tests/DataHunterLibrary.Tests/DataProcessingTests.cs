@@ -270,7 +270,7 @@ public class ExecuteRowsTests
         var rows = new ExectueClass(new SpiderTask { ExcuteType = 0, ExecuteUrl = "https://a.test/1\r\nhttps://a.test/2" });
 
         Assert.Equal(2, rows.ExectueCount());
-        Assert.Equal("https://a.test/1\r", rows.GetExecuteUrl(0));
+        Assert.Equal("https://a.test/1", rows.GetExecuteUrl(0));
         Assert.Equal("https://a.test/1", rows.GetShowUrl(0));
         Assert.Equal("", rows.GetParameter(0));
         Assert.Equal("", rows.GetExecuteUrl(2));
@@ -298,7 +298,7 @@ public class ExecuteRowsTests
         Assert.Equal(2, rows.ExectueCount());
         Assert.Equal("https://a.test/form", rows.GetExecuteUrl(1));
         Assert.Equal("https://a.test/form", rows.GetShowUrl(1));
-        Assert.Equal("ann\r", rows.GetParameter(0));
+        Assert.Equal("ann", rows.GetParameter(0));
         Assert.Equal("", rows.GetExecuteUrl(2));
         Assert.Equal("", rows.GetParameter(2));
     }

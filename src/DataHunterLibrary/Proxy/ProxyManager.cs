@@ -101,16 +101,14 @@ public class ProxyManager
             var environment = await CoreWebView2Environment.CreateAsync(null, userDataFolder, environmentOptions);
             await webView.EnsureCoreWebView2Async(environment);
 
-            webView.CoreWebView2.WebResourceRequested += (sender, args) =>
+            // HTTP 407 表示需要代理认证. WebView2 raises a proxy's 407, like a site's 401, as this event.
+            webView.CoreWebView2.BasicAuthenticationRequested += (sender, args) =>
             {
-                if (args.Response.StatusCode == 407) // HTTP 407 表示需要代理认证
-                {
-                    // 这里插入代理用户名和密码
-                    string proxyUsername = "PROXY_USERNAME";
-                    string proxyPassword = "PROXY_PASSWORD";
-                    string auth = Convert.ToBase64String(Encoding.UTF8.GetBytes($"{proxyUsername}:{proxyPassword}"));
-                    args.Request.Headers.SetHeader("Proxy-Authorization", "Basic " + auth);
-                }
+                // 这里插入代理用户名和密码
+                string proxyUsername = "PROXY_USERNAME";
+                string proxyPassword = "PROXY_PASSWORD";
+                args.Response.UserName = proxyUsername;
+                args.Response.Password = proxyPassword;
             };
         }
         catch (Exception)

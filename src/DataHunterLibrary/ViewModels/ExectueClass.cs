@@ -30,8 +30,8 @@ public class ExectueClass
         // must branch on ExcuteType first.
         if (spiderTask.ExcuteType == 0)
         {
-            // Splitting on "\n" alone leaves a trailing "\r" on text with CRLF line ends. A
-            // trailing newline also adds an empty last row.
+            // Splitting on "\n" alone leaves a trailing "\r" on text with CRLF line ends, which
+            // the reads remove. A trailing newline also adds an empty last row.
             this.ExecuteUrl = spiderTask.ExecuteUrl.Split("\n").ToList();
         }
         else if (spiderTask.ExcuteType == 1)
@@ -60,7 +60,7 @@ public class ExectueClass
             }
             else
             {
-                return ExecuteUrl[rowIndex];
+                return ExecuteUrl[rowIndex].Replace("\r", "");
             }
         }
         else if (this.ExcuteType == 1)
@@ -151,9 +151,7 @@ public class ExectueClass
             }
             else
             {
-                // In this mode the stored row is returned as is, so a trailing "\r" from CRLF
-                // input is kept.
-                return EventParameters[rowIndex];
+                return EventParameters[rowIndex].Replace("\r", string.Empty);
             }
         }
         else

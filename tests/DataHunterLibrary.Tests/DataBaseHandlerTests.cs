@@ -290,6 +290,16 @@ public class ImportStoreTests
 
         Assert.Empty(db.GetAllImportData(1));
     }
+
+    [Fact]
+    public void AnAppWithoutColumnsHasEmptyPages()
+    {
+        var db = Store.Fresh();
+        db.CreateImportDataTable([], 1);
+
+        Assert.Empty(db.GetImportData(1, 1, 10));
+        Assert.Empty(db.GetImportData("", 1, 10, 1).dynamicObjects);
+    }
 }
 
 public class RobotTaskStoreTests
@@ -298,6 +308,9 @@ public class RobotTaskStoreTests
     public void RobotTasksAfterStartUp()
     {
         var db = Store.Fresh();
+        // The table as CreateRoBotTaskTable makes it, before the start-up adds any column.
+        db.Execute("DROP TABLE RoBotTask");
+        db.CreateRoBotTaskTable();
         Assert.True(db.ColumnExists("RoBotTask", "taskname"));
         var robot = new RoBotTask { TaskName = "daily login", UserID = 1, Type = 2 };
         db.InsertRoBotTask(robot);

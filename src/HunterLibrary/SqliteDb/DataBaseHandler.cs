@@ -1677,8 +1677,8 @@ namespace HunterLibrary.SqliteDb
                 // 构建SQL查询语句
                 var queryBuilder = new StringBuilder();
                 // Builds "colA Like @Query Or colB Like @Query …", so a row matches when any
-                // defined column contains the keyword. An app with no defined columns gives an
-                // empty "()" and the query fails.
+                // defined column contains the keyword. An app with no defined columns gets "(0)"
+                // and matches no row.
                 foreach (var item in columns)
                 {
                     if (queryBuilder.Length > 0)
@@ -1686,6 +1686,8 @@ namespace HunterLibrary.SqliteDb
                     queryBuilder.Append($@" {QuoteIdentifier(item.ColumnName.RemoveSpacesAndCapitalize())} ");
                     queryBuilder.Append("Like @Query ");
                 }
+                if (queryBuilder.Length == 0)
+                    queryBuilder.Append("0");
 
                 // 查询当前页数据
                 string querySql = $"SELECT * FROM {tableName} WHERE [UserID] = @UserID And ({queryBuilder.ToString()}) LIMIT @PageSize OFFSET @Offset";
@@ -1746,8 +1748,11 @@ namespace HunterLibrary.SqliteDb
                     queryBuilder.Append($@" {QuoteIdentifier(item.ColumnName.RemoveSpacesAndCapitalize())} ");
                     queryBuilder.Append("Like @Query ");
                 }
-                // Returns one column of the rows that match the keyword. selectColumn is quoted as
-                // given, without the name transform used for the filter columns.
+                if (queryBuilder.Length == 0)
+                    queryBuilder.Append("0");
+                // Returns one column of the rows that match the keyword, none for an app with no
+                // defined columns. selectColumn is quoted as given, without the name transform used
+                // for the filter columns.
                 return dbConnection.Query<string>($"SELECT {QuoteIdentifier(selectColumn)} FROM {tableName} WHERE [UserID] = @UserID And ({queryBuilder.ToString()});", new { UserID = GlobalUser.Id, Query = $"%{query}%" });
             }
         }
@@ -1800,7 +1805,9 @@ namespace HunterLibrary.SqliteDb
             {
                 var offset = (pageIndex - 1) * pageSize;
                 // Only the defined columns are selected, so Id and UserId are not in these rows.
-                // With no defined columns the SELECT list is empty and the query fails.
+                // With no defined columns there is nothing to select, and the page is empty.
+                if (!columns.Any())
+                    return Enumerable.Empty<object>();
                 var query = string.Join(", ", columns.Select(c => QuoteIdentifier(c.ColumnName.RemoveSpacesAndCapitalize())));
                 // 查询当前页数据
                 string querySql = $"SELECT {query} FROM {tableName} WHERE [UserID] = @UserID LIMIT @PageSize OFFSET @Offset";
@@ -2609,6 +2616,7 @@ CREATE TABLE [RoBotTask](
   [RoBotTaskUID] TEXT DEFAULT '', 
   [UserID] INTEGER, 
   [TemplateUid] TEXT, 
+  [TaskName] TEXT, 
   [Type] INT, 
   [Status] INTEGER NOT NULL DEFAULT 0, 
   [UserActions] TEXT, 

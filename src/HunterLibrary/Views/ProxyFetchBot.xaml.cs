@@ -110,7 +110,15 @@ namespace HunterLibrary.Views
                 this.dataGrid.Columns.Add(dataGridTextColumn);
             }
             dataGrid.ItemsSource = gridDataTable.DefaultView;
-            Run();
+            try
+            {
+                await Run();
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex.ToString());
+                MessageBox.Show(ex.Message);
+            }
         }
 
         public async Task Run()
@@ -151,10 +159,17 @@ namespace HunterLibrary.Views
                 WebViewGrid.Children.Add(webBroswer);
                 if (OpenProxy)
                 {
-                    // 清空资料夹
-                    if (Directory.Exists(userDataFolder))
+                    // 清空资料夹, once the disposed browser's process has let it go
+                    for (int i = 0; Directory.Exists(userDataFolder); i++)
                     {
-                        Directory.Delete(userDataFolder, recursive: true); // recursive 表示连子资料夹和档案都删除
+                        try
+                        {
+                            Directory.Delete(userDataFolder, recursive: true); // recursive 表示连子资料夹和档案都删除
+                        }
+                        catch (IOException) when (i < 10)
+                        {
+                            await Task.Delay(500);
+                        }
                     }
                     var environment = await CoreWebView2Environment.CreateAsync(null, ProxyFolder, options);
                     await webBroswer.EnsureCoreWebView2Async(environment);
@@ -179,14 +194,15 @@ namespace HunterLibrary.Views
                 iRow++;
                 Url = exectueClass.GetExecuteUrl(iRow);
             }
+            if (iRow >= exectueClass.ExectueCount())
+            {
+                MessageBox.Show("is complated");
+                return;
+            }
             webBroswer.CoreWebView2.Navigate(Url);
             if (ChangeProxy)
             {
                 iloop++;
-            }
-            if (iRow > exectueClass.ExectueCount())
-            {
-                MessageBox.Show("is complated");
             }
         }
 
@@ -306,8 +322,16 @@ namespace HunterLibrary.Views
             }
             catch (System.Text.Json.JsonException)
             {
-                list = new List<Dictionary<string, object>>();
-                list.Add(JsonSerializer.Deserialize<Dictionary<string, object>>(str1)!);
+                // A result that is neither an array nor an object counts as no result.
+                try
+                {
+                    list = new List<Dictionary<string, object>>();
+                    list.Add(JsonSerializer.Deserialize<Dictionary<string, object>>(str1)!);
+                }
+                catch (System.Text.Json.JsonException)
+                {
+                    return null;
+                }
             }
             return list;
         }
@@ -330,9 +354,12 @@ namespace HunterLibrary.Views
         {
             // 清理资源，例如关闭浏览器、释放内存等
             _cts.Cancel();
-            webBroswer.CoreWebView2.Stop();
+            webBroswer.CoreWebView2?.Stop();
             webBroswer.NavigationCompleted -= WebView_NavigationCompleted;
-            webBroswer.CoreWebView2.BasicAuthenticationRequested -= CoreWebView2_BasicAuthenticationRequested;
+            if (webBroswer.CoreWebView2 != null)
+            {
+                webBroswer.CoreWebView2.BasicAuthenticationRequested -= CoreWebView2_BasicAuthenticationRequested;
+            }
             webBroswer.Dispose();
             webBroswer = null;
             Thread.Sleep(1000);

@@ -72,13 +72,16 @@ namespace HunterLibrary.Views
 
         bool isPaging = false;
 
+        // The browser's own environment; Run waits for it before it sets a Source.
+        private Task _initialization;
+
         public RunTaskSpiderDialog()
         {
             DataBaseHandler = new HunterLibrary.SqliteDb.DataBaseHandler();
             InitializeComponent();
-            InitializeAsync();
+            _initialization = InitializeAsync();
         }
-        private async void InitializeAsync()
+        private async Task InitializeAsync()
         {
             string webViewDataFolder = ".\\UserDataFolder\\" + GlobalUser.Email + "\\WebView";
 
@@ -124,13 +127,21 @@ namespace HunterLibrary.Views
 
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                Logger.Error(ex.ToString());
+                if (!_cts.Token.IsCancellationRequested)
+                {
+                    isPaging = false;
+                    NextRow();
+                }
             }
         }
 
         private async Task GetWebData()
         {
+            // The token of this run, so a skip that replaces _cts still stops it.
+            var token = _cts.Token;
             int ipage = 0;
             int iCout = 0;
             do
@@ -149,7 +160,7 @@ namespace HunterLibrary.Views
 
             do
             {
-                if (_cts.Token.IsCancellationRequested)
+                if (token.IsCancellationRequested)
                 {
                     return;
                 }
@@ -159,7 +170,7 @@ namespace HunterLibrary.Views
                     Thread.Sleep(300);
                 }
 
-                if (_cts.Token.IsCancellationRequested)
+                if (token.IsCancellationRequested)
                 {
                     return;
                 }
@@ -260,7 +271,7 @@ namespace HunterLibrary.Views
                     SpiderTask.Status = 1;
                     SpiderTask.Count += iCount;
              
-                    if (_cts.Token.IsCancellationRequested)
+                    if (token.IsCancellationRequested)
                     {
                         return;
                     }
@@ -274,7 +285,7 @@ namespace HunterLibrary.Views
                         ResultCount += scriptResult.Count;
                         if (ResultCount >= ResultMax)
                         {
-                            UploadDataAsync();
+                            await UploadDataAsync();
                             ResultCount = 0;
                         }
                     }
@@ -284,9 +295,9 @@ namespace HunterLibrary.Views
                     isPaging = false;
                     if (AutoUpload)
                     {
-                        UploadDataAsync();
+                        await UploadDataAsync();
                     }
-                    return;
+                    break;
                 }
                 if (string.IsNullOrEmpty(SpiderTask.PageTurnScript))
                 {
@@ -354,15 +365,15 @@ namespace HunterLibrary.Views
 
                     try
                     {
-                        updataIdList.Add(long.Parse(itemKeyValuePairs["Id"].ToString()));
-
                         var bodyJObj = JObject.Parse(body);
+                        updataIdList.Add(long.Parse(itemKeyValuePairs["Id"].ToString()));
                         jsonList.Add(bodyJObj);
                     }
                     catch (Exception ex)
                     {
+                        // The item is left out and stays not uploaded; the rest are still sent.
                         Logger.Error(ex.ToString());
-                        return;
+                        continue;
                     }
 
                     count++;
@@ -567,7 +578,7 @@ namespace HunterLibrary.Views
 
         private async Task Run()
         {
-
+            await _initialization;
 
             DataTable = new DataTable();
             SpiderTask = DataBaseHandler.GetSpiderTasks(_spiderId);
@@ -671,7 +682,7 @@ namespace HunterLibrary.Views
         private void Window_Closed(object sender, EventArgs e)
         {
             _cts.Cancel();
-            webView.CoreWebView2.Stop();
+            webView.CoreWebView2?.Stop();
             webView.NavigationCompleted -= WebView_NavigationCompleted;
             webView.Dispose();
             webView = null;
@@ -708,15 +719,27 @@ namespace HunterLibrary.Views
 
         private void btnSkip_Click(object sender, RoutedEventArgs e)
         {
+            _cts.Cancel();
+            isPaging = false;
             _cts = new CancellationTokenSource();
             NextRow();
             faPlay.Icon = FontAwesome.Sharp.IconChar.CirclePause;
 
         }
 
-        private void Window_Loaded(object sender, RoutedEventArgs e)
+        private async void Window_Loaded(object sender, RoutedEventArgs e)
         {
-            Run();
+            try
+            {
+                await Run();
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex.ToString());
+                errorconfirm = new Confirm();
+                errorconfirm.Message = ex.Message;
+                errorconfirm.ShowDialog();
+            }
         }
 
         private void btnRefresh_Click(object sender, RoutedEventArgs e)

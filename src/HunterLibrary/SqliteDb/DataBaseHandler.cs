@@ -8,7 +8,6 @@ using Dapper;
 using HunterLibrary.Util;
 using HunterLibrary.SqliteDb.Model;
 using Microsoft.Data.Sqlite;
-using Newtonsoft.Json;
 using NLog;
 using System.Data;
 
@@ -474,13 +473,11 @@ namespace HunterLibrary.SqliteDb
             }
         }
         /// <summary>
-        /// Removes every export setting of the task in one statement. The properties array is not
-        /// used for this.
+        /// Removes every export setting of the task in one statement.
         /// </summary>
         public void DeleteSpiderTaskExportBySpiderTask(int spiderTaskId)
         {
-            PropertyInfo[] properties = typeof(SpiderTaskExport).GetProperties();
-            StringBuilder deleteQueryBuilder = new StringBuilder("DELETE FROM SpiderTaskExport WHERE SpiderTaskId" + " = @SpiderTaskId ");
+            StringBuilder deleteQueryBuilder = new StringBuilder("DELETE FROM SpiderTaskExport WHERE SpiderTaskId = @SpiderTaskId ");
             using (IDbConnection dbConnection = new SqliteConnection(_connectionString))
             {
                 dbConnection.Execute(deleteQueryBuilder.ToString(), new { SpiderTaskId = spiderTaskId });
@@ -722,7 +719,6 @@ namespace HunterLibrary.SqliteDb
         public void UpdateSpiderData(ExcelDataModel data, int taskId)
         {
             string tableName = "TaskData_" + taskId;
-            var jsonStrings = JsonConvert.SerializeObject(data.Fields);
             using (IDbConnection dbConnection = new SqliteConnection(_connectionString))
             {
                 // The SET list and the parameter loop both enumerate data.Fields. They must keep
@@ -1640,7 +1636,6 @@ namespace HunterLibrary.SqliteDb
         public void UpdateImportData(ExcelDataModel data, int customizeAPPId)
         {
             string tableName = "ImportData_" + customizeAPPId;
-            var jsonStrings = JsonConvert.SerializeObject(data.Fields);
             using (IDbConnection dbConnection = new SqliteConnection(_connectionString))
             {
                 // The SET list and the parameter loop both enumerate data.Fields. They must keep
@@ -1767,8 +1762,6 @@ namespace HunterLibrary.SqliteDb
             var tableName = "ImportData_" + customizeAPPId;
             using (IDbConnection dbConnection = new SqliteConnection(_connectionString))
             {
-                // 构建SQL查询语句
-                var queryBuilder = new StringBuilder();
                 // First throws when the row is missing or belongs to another user. The caller must
                 // handle the exception rather than a null.
                 return dbConnection.Query<dynamic>("SELECT * FROM " + tableName + " WHERE [UserID] = @UserID And Id = @Id;", new { UserID = GlobalUser.Id, Id = id }).First();
@@ -1781,7 +1774,6 @@ namespace HunterLibrary.SqliteDb
         /// <returns></returns>
         public IEnumerable<object> GetAllImportData(int customizeAPPId)
         {
-            var columns = GetImportDataColumns(customizeAPPId);
             var tableName = "ImportData_" + customizeAPPId;
             using (IDbConnection dbConnection = new SqliteConnection(_connectionString))
             {
@@ -1921,7 +1913,7 @@ namespace HunterLibrary.SqliteDb
             {
                 var parameters = new DynamicParameters();
                 // UserId always comes from the signed-in user, not from the object.
-                parameters.Add("UserId", HunterLibrary.Util.GlobalUser.Id);
+                parameters.Add("UserId", GlobalUser.Id);
                 parameters.Add("CustomizeAPPId", importDataColumn.CustomizeAPPId);
                 parameters.Add("ColumnName", importDataColumn.ColumnName);
                 parameters.Add("ClassName", importDataColumn.ClassName);
@@ -2013,7 +2005,7 @@ namespace HunterLibrary.SqliteDb
             StringBuilder deleteQueryBuilder = new StringBuilder("DELETE FROM ImportDataColumn WHERE UserId = @UserId And CustomizeAPPId = @CustomizeAPPId ");
             using (IDbConnection dbConnection = new SqliteConnection(_connectionString))
             {
-                dbConnection.Execute(deleteQueryBuilder.ToString(), new { UserId = HunterLibrary.Util.GlobalUser.Id, CustomizeAPPId = customizeAPPId });
+                dbConnection.Execute(deleteQueryBuilder.ToString(), new { UserId = GlobalUser.Id, CustomizeAPPId = customizeAPPId });
             }
         }
         #endregion
@@ -2144,7 +2136,7 @@ namespace HunterLibrary.SqliteDb
             {
                 var parameters = new DynamicParameters();
                 // The owner is always the current user.
-                parameters.Add("UserId", HunterLibrary.Util.GlobalUser.Id);
+                parameters.Add("UserId", GlobalUser.Id);
                 parameters.Add("CustomizeAPPId", importDataSet.CustomizeAPPId);
                 parameters.Add("SpiderTaskId", importDataSet.SpiderTaskId);
                 parameters.Add("ExcuteType", importDataSet.ExcuteType);
@@ -2204,7 +2196,7 @@ namespace HunterLibrary.SqliteDb
             string query = @"DELETE FROM ImportDataSet WHERE UserId = @UserId And CustomizeAPPId = @CustomizeAPPId";
             using (IDbConnection dbConnection = new SqliteConnection(_connectionString))
             {
-                dbConnection.Execute(query, new { UserId = HunterLibrary.Util.GlobalUser.Id, CustomizeAPPId = customizeAPPId });
+                dbConnection.Execute(query, new { UserId = GlobalUser.Id, CustomizeAPPId = customizeAPPId });
             }
         }
         #endregion
@@ -2237,7 +2229,7 @@ namespace HunterLibrary.SqliteDb
             {
                 var parameters = new DynamicParameters();
                 // The owner is always the current user.
-                parameters.Add("UserId", HunterLibrary.Util.GlobalUser.Id);
+                parameters.Add("UserId", GlobalUser.Id);
                 parameters.Add("CustomizeAPPId", importTaskFilter.CustomizeAPPId);
                 parameters.Add("SpiderTaskId", importTaskFilter.SpiderTaskId);
                 parameters.Add("ResultField", importTaskFilter.ResultField);
@@ -2394,7 +2386,7 @@ namespace HunterLibrary.SqliteDb
             StringBuilder deleteQueryBuilder = new StringBuilder("DELETE FROM ImportDataMingDao WHERE UserId = @UserId And CustomizeAPPId = @CustomizeAPPId;");
             using (IDbConnection dbConnection = new SqliteConnection(_connectionString))
             {
-                dbConnection.Execute(deleteQueryBuilder.ToString(), new { UserId = HunterLibrary.Util.GlobalUser.Id, CustomizeAPPId = customizeAPPId });
+                dbConnection.Execute(deleteQueryBuilder.ToString(), new { UserId = GlobalUser.Id, CustomizeAPPId = customizeAPPId });
             }
         }
         #endregion
@@ -2500,7 +2492,7 @@ namespace HunterLibrary.SqliteDb
             StringBuilder deleteQueryBuilder = new StringBuilder("DELETE FROM ImportDataExportApplication WHERE UserId = @UserId And CustomizeAPPId = @CustomizeAPPId;");
             using (IDbConnection dbConnection = new SqliteConnection(_connectionString))
             {
-                dbConnection.Execute(deleteQueryBuilder.ToString(), new { UserId = HunterLibrary.Util.GlobalUser.Id, CustomizeAPPId = customizeAPPId });
+                dbConnection.Execute(deleteQueryBuilder.ToString(), new { UserId = GlobalUser.Id, CustomizeAPPId = customizeAPPId });
             }
         }
         #endregion
@@ -2595,7 +2587,7 @@ namespace HunterLibrary.SqliteDb
             StringBuilder deleteQueryBuilder = new StringBuilder("DELETE FROM ExportDataMingDao WHERE UserId = @UserId And CustomizeAPPId = @CustomizeAPPId;");
             using (IDbConnection dbConnection = new SqliteConnection(_connectionString))
             {
-                dbConnection.Execute(deleteQueryBuilder.ToString(), new { UserId = HunterLibrary.Util.GlobalUser.Id, CustomizeAPPId = customizeAPPId });
+                dbConnection.Execute(deleteQueryBuilder.ToString(), new { UserId = GlobalUser.Id, CustomizeAPPId = customizeAPPId });
             }
         }
         #endregion

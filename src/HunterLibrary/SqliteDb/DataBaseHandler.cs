@@ -747,19 +747,19 @@ namespace HunterLibrary.SqliteDb
             using (IDbConnection dbConnection = new SqliteConnection(_connectionString))
             {
                 // Builds a GROUP BY over every defined column of the task.
-                StringBuilder GroupByColumns = new StringBuilder();
+                StringBuilder groupByColumns = new StringBuilder();
                 foreach (var column in columnList)
                 {
-                    if (GroupByColumns.Length > 0)
-                        GroupByColumns.Append(", ");
-                    GroupByColumns.Append(QuoteIdentifier(column.ColumnName.RemoveSpacesAndCapitalize()));
+                    if (groupByColumns.Length > 0)
+                        groupByColumns.Append(", ");
+                    groupByColumns.Append(QuoteIdentifier(column.ColumnName.RemoveSpacesAndCapitalize()));
                 }
                 // Keeps the row with the lowest Id in each group of identical values and deletes
                 // the rest. GROUP BY puts NULLs in the same group, so rows that differ only by
                 // NULL versus NULL count as duplicates. An empty and a NULL value are not the
                 // same. If the task has no defined columns, the GROUP BY is empty and the
                 // statement fails.
-                string sql = $@"DELETE FROM {tableName} WHERE id NOT IN ( SELECT MIN(id) FROM {tableName} GROUP BY {GroupByColumns.ToString()});";
+                string sql = $@"DELETE FROM {tableName} WHERE id NOT IN ( SELECT MIN(id) FROM {tableName} GROUP BY {groupByColumns.ToString()});";
                 dbConnection.Execute(sql);
             }
         }
@@ -774,17 +774,17 @@ namespace HunterLibrary.SqliteDb
             var columnList = GetSpiderDataColumnsWithSpiderTaskId(taskId);
             using (IDbConnection dbConnection = new SqliteConnection(_connectionString))
             {
-                StringBuilder GroupByColumns = new StringBuilder();
+                StringBuilder emptyConditions = new StringBuilder();
                 foreach (var column in columnList)
                 {
-                    if (GroupByColumns.Length > 0)
-                        GroupByColumns.Append(" And ");
+                    if (emptyConditions.Length > 0)
+                        emptyConditions.Append(" And ");
                     // A row is deleted only when every defined column is NULL or empty. One filled
                     // column keeps the row. With no defined columns the WHERE clause is empty and
                     // the statement fails.
-                    GroupByColumns.Append($@"({QuoteIdentifier(column.ColumnName.RemoveSpacesAndCapitalize())} IS NULL OR {QuoteIdentifier(column.ColumnName.RemoveSpacesAndCapitalize())} == '')");
+                    emptyConditions.Append($@"({QuoteIdentifier(column.ColumnName.RemoveSpacesAndCapitalize())} IS NULL OR {QuoteIdentifier(column.ColumnName.RemoveSpacesAndCapitalize())} == '')");
                 }
-                string sql = $@"DELETE FROM {tableName} WHERE {GroupByColumns.ToString()};";
+                string sql = $@"DELETE FROM {tableName} WHERE {emptyConditions.ToString()};";
                 dbConnection.Execute(sql);
             }
         }
@@ -945,8 +945,8 @@ namespace HunterLibrary.SqliteDb
                 if (existingTables.Any())
                 {
                     // 删除列
-                    StringBuilder addColumnQuery = new StringBuilder($"ALTER TABLE {tableName} DROP COLUMN {QuoteIdentifier(column.RemoveSpacesAndCapitalize())};");
-                    dbConnection.Execute(addColumnQuery.ToString());
+                    StringBuilder dropColumnQuery = new StringBuilder($"ALTER TABLE {tableName} DROP COLUMN {QuoteIdentifier(column.RemoveSpacesAndCapitalize())};");
+                    dbConnection.Execute(dropColumnQuery.ToString());
                 }
             }
         }
@@ -955,13 +955,13 @@ namespace HunterLibrary.SqliteDb
         /// 根据动态对象信息更新已上传的数据
         /// </summary>
         /// <param name="taskId">抓取任务ID。</param>
-        /// <param name="updataIdList">要更新的数据ID列表。</param>
-        public void UpdateSpiderDataUploaded(int taskId, List<long> updataIdList)
+        /// <param name="updateIdList">要更新的数据ID列表。</param>
+        public void UpdateSpiderDataUploaded(int taskId, List<long> updateIdList)
         {
             string tableName = $"TaskData_{taskId}";
             // The ids are longs joined into the text, for example "3, 7, 9". An empty list gives
             // "IN ()", which SQLite accepts and which updates no row.
-            string ids = string.Join(", ", updataIdList);
+            string ids = string.Join(", ", updateIdList);
             string sql = $@"UPDATE {tableName} SET
                        Status = 1 
                        WHERE Id in ({ids})";
@@ -1589,8 +1589,8 @@ namespace HunterLibrary.SqliteDb
                 if (existingTables.Any())
                 {
                     // 删除列
-                    StringBuilder addColumnQuery = new StringBuilder($"ALTER TABLE {tableName} DROP COLUMN {QuoteIdentifier(column)};");
-                    dbConnection.Execute(addColumnQuery.ToString());
+                    StringBuilder dropColumnQuery = new StringBuilder($"ALTER TABLE {tableName} DROP COLUMN {QuoteIdentifier(column)};");
+                    dbConnection.Execute(dropColumnQuery.ToString());
                 }
             }
         }
@@ -1800,9 +1800,9 @@ namespace HunterLibrary.SqliteDb
                 // With no defined columns there is nothing to select, and the page is empty.
                 if (!columns.Any())
                     return Enumerable.Empty<object>();
-                var query = string.Join(", ", columns.Select(c => QuoteIdentifier(c.ColumnName.RemoveSpacesAndCapitalize())));
+                var columnList = string.Join(", ", columns.Select(c => QuoteIdentifier(c.ColumnName.RemoveSpacesAndCapitalize())));
                 // 查询当前页数据
-                string querySql = $"SELECT {query} FROM {tableName} WHERE [UserID] = @UserID LIMIT @PageSize OFFSET @Offset";
+                string querySql = $"SELECT {columnList} FROM {tableName} WHERE [UserID] = @UserID LIMIT @PageSize OFFSET @Offset";
                 var dynamicResult = dbConnection.Query<dynamic>(querySql, new { UserID = GlobalUser.Id, PageSize = pageSize, Offset = offset });
                 return dynamicResult;
             }

@@ -20,15 +20,15 @@ namespace HunterLibrary.SqliteDb.Model
         {
             get
             {
-                DateTime _NextTime = DateTime.Now;
+                DateTime now = DateTime.Now;
                 // Days ahead to the target weekday; adding 7 before the modulus keeps it
                 // non-negative, e.g. target 1 on day 3 gives (1-3+7)%7 = 5.
-                int days = (this.Weekday - (int)_NextTime.DayOfWeek + 7) % 7;
+                int days = (this.Weekday - (int)now.DayOfWeek + 7) % 7;
 
-                DateTime selectedTime = _NextTime.AddDays(days);
+                DateTime selectedTime = now.AddDays(days);
 
                 // If the target is today but its time has passed, the next run is a week later.
-                if (selectedTime.Day == _NextTime.Day && _NextTime.TimeOfDay > new TimeSpan(this.Hour, this.Minute, 0))
+                if (selectedTime.Day == now.Day && now.TimeOfDay > new TimeSpan(this.Hour, this.Minute, 0))
                 {
                     selectedTime = selectedTime.AddDays(7);
                 }

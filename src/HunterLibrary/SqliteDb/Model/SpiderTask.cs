@@ -354,7 +354,7 @@ namespace HunterLibrary.SqliteDb.Model
         /// only after it rereads it.
         /// </summary>
         [Description("是否采集结束")]
-        public bool IsCompleted => Status == 0 && CollectionDurationEnd.HasValue ? true : false;
+        public bool IsCompleted => Status == 0 && CollectionDurationEnd.HasValue;
     }
 
 }

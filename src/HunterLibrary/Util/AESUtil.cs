@@ -32,7 +32,7 @@ namespace HunterLibrary.Util
             return "";
         }
 
-        private static String keyIs = "PLACEHOLDERKEY16"; // must be 16 characters
+        private static String defaultKey = "PLACEHOLDERKEY16"; // must be 16 characters
 
         /// <summary>
         /// AES加密
@@ -42,7 +42,7 @@ namespace HunterLibrary.Util
         /// <returns>加密后的字符串</returns>
         public static string AesEncrypt(String plainText, String keyStr = "")
         {
-            if (string.IsNullOrEmpty(keyStr)) keyStr = keyIs;
+            if (string.IsNullOrEmpty(keyStr)) keyStr = defaultKey;
 
             byte[] key = Encoding.ASCII.GetBytes(keyStr);
             byte[] inputBytes = Encoding.UTF8.GetBytes(plainText);
@@ -71,7 +71,7 @@ namespace HunterLibrary.Util
         /// <returns>原文</returns>
         public static string AesDecrypt(String base64Encrypted, String keyStr = "")
         {
-            if (string.IsNullOrEmpty(keyStr)) keyStr = keyIs;
+            if (string.IsNullOrEmpty(keyStr)) keyStr = defaultKey;
 
             byte[] key = Encoding.ASCII.GetBytes(keyStr);
             byte[] encryptedBytes = Convert.FromBase64String(base64Encrypted);

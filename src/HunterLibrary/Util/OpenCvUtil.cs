@@ -80,9 +80,9 @@ namespace HunterLibrary.Util
                         // dropped.
                         if (boundingRect.Width > 50 && boundingRect.Height > 50) // 使用轮廓外接矩形的宽高进行过滤
                         {
-                            using (Bitmap bitmap2 = new Bitmap(boundingRect.Width, boundingRect.Height))
+                            using (Bitmap crop = new Bitmap(boundingRect.Width, boundingRect.Height))
                             {
-                                using (Graphics g = Graphics.FromImage(bitmap2))
+                                using (Graphics g = Graphics.FromImage(crop))
                                 {
                                     Rectangle srcRect = new Rectangle(boundingRect.X, boundingRect.Y, boundingRect.Width, boundingRect.Height);
                                     Rectangle destRect = new Rectangle(0, 0, boundingRect.Width, boundingRect.Height);
@@ -91,9 +91,9 @@ namespace HunterLibrary.Util
                                     // the same image.
                                     g.DrawImage(renderedImage, destRect, srcRect, GraphicsUnit.Pixel);
                                 }
-                                // A copy is added because bitmap2 is disposed when the using block
+                                // A copy is added because crop is disposed when the using block
                                 // ends.
-                                images.Add(new Bitmap(bitmap2));
+                                images.Add(new Bitmap(crop));
                             }
                         }
                     }
@@ -118,10 +118,10 @@ namespace HunterLibrary.Util
         public static bool PicScaleTemplateMatching(Bitmap largeImage, Bitmap smallImage,  double threshold = 0.8, double secondCheckThreshold = 0.5, string windowName = "", double minScale = 0.5, double maxScale = 2.0, double scaleStep = 0.1)
         {
             using Mat largeMat = BitmapConverter.ToMat(largeImage), smallMat = BitmapConverter.ToMat(smallImage);
-            using Mat imm = largeMat.Clone();
-            using Mat iqm = smallMat.Clone();
-            Cv2.CvtColor(imm, imm, ColorConversionCodes.BGR2GRAY);
-            Cv2.CvtColor(iqm, iqm, ColorConversionCodes.BGR2GRAY);
+            using Mat largeGray = largeMat.Clone();
+            using Mat smallGray = smallMat.Clone();
+            Cv2.CvtColor(largeGray, largeGray, ColorConversionCodes.BGR2GRAY);
+            Cv2.CvtColor(smallGray, smallGray, ColorConversionCodes.BGR2GRAY);
             // CCoeffNormed scores lie in [-1, 1], so the first scale almost always replaces this
             // value.
             double bestMatchScore = -1;
@@ -133,15 +133,15 @@ namespace HunterLibrary.Util
             {
                 // 放缩小图标
                 using Mat scaledTemplate = new Mat();
-                Cv2.Resize(iqm, scaledTemplate, new Size(), scale, scale);
+                Cv2.Resize(smallGray, scaledTemplate, new Size(), scale, scale);
                 //注意，如果不添加颜色转换为大图的颜色，很可能出现遍历不到的问题，这里的意思很简单：简而言之，"CV_8UC1 不等于 CV_8UC4" 这句话意味着两种不同类型的矩阵都不符合 ConvertTo 方法的预期类型，因此该方法什么也不会做。在使用 cv::TemplateMatching 函数时，输入图像的数据类型必须一致，因此需要先将输入图像的数据类型转换为相同的类型。
-                scaledTemplate.ConvertTo(scaledTemplate, imm.Type());
+                scaledTemplate.ConvertTo(scaledTemplate, largeGray.Type());
                 // 匹配图像
                 using Mat result = new Mat();
                 // The scaled template must not exceed the large image in width or height. For an
                 // image W wide and a template w wide, the result is W-w+1 wide, so maxLoc plus the
                 // template size stays inside the image.
-                Cv2.MatchTemplate(imm, scaledTemplate, result, TemplateMatchModes.CCoeffNormed);
+                Cv2.MatchTemplate(largeGray, scaledTemplate, result, TemplateMatchModes.CCoeffNormed);
 
                 // 获取匹配结果
                 double minVal, maxVal;
@@ -169,7 +169,7 @@ namespace HunterLibrary.Util
             Scalar color = new Scalar(0, 165, 255);  // 设置为橙色
             int thickness = 8;  // 设置线宽，数值越大线条越粗
             using Mat newSmallImage = new Mat();
-            Cv2.Resize(iqm, newSmallImage, new Size(), scaleRatio, scaleRatio);
+            Cv2.Resize(smallGray, newSmallImage, new Size(), scaleRatio, scaleRatio);
             // This is the fallback for near misses. A score at or above secondCheckThreshold but
             // below threshold gets a perceptual-hash check.
             if (bestMatchScore < threshold && bestMatchScore >= secondCheckThreshold)
@@ -178,24 +178,24 @@ namespace HunterLibrary.Util
                 Rect updateRect = new Rect(bestMatchLocation.X, bestMatchLocation.Y, newSmallImage.Width, newSmallImage.Height);
                 // The crop uses the template size at the best scale, so it covers the same area
                 // that was scored.
-                using Mat oldRegion = new Mat(imm, updateRect);
+                using Mat oldRegion = new Mat(largeGray, updateRect);
                 using Bitmap oldBitmap = oldRegion.ToBitmap();
-                var OldHash = ImageUtil.ComputeHash(oldBitmap);
-                ulong NewHash = ImageUtil.ComputeHash(smallImage);
-                var of = ImageUtil.HammingDistance(OldHash, NewHash);
+                var oldHash = ImageUtil.ComputeHash(oldBitmap);
+                ulong newHash = ImageUtil.ComputeHash(smallImage);
+                var distance = ImageUtil.HammingDistance(oldHash, newHash);
                 // A Hamming distance below 7 counts as a match. It returns before the preview
                 // window, so no window is shown for hash matches.
-                if (of < 7)
+                if (distance < 7)
                 {
                     return true;
                 }
             }
             if (!string.IsNullOrEmpty(windowName))
             {
-                Cv2.Rectangle(imm, bestMatchLocation, new Point(bestMatchLocation.X + newSmallImage.Width, bestMatchLocation.Y + newSmallImage.Height), color, thickness);
+                Cv2.Rectangle(largeGray, bestMatchLocation, new Point(bestMatchLocation.X + newSmallImage.Width, bestMatchLocation.Y + newSmallImage.Height), color, thickness);
                 Cv2.NamedWindow(windowName);
-                Cv2.ResizeWindow(windowName, imm.Width, imm.Height);
-                Cv2.ImShow(windowName, imm);
+                Cv2.ResizeWindow(windowName, largeGray.Width, largeGray.Height);
+                Cv2.ImShow(windowName, largeGray);
 
                 // WaitKey(0) blocks until a key is pressed in the window, so any caller passing
                 // windowName waits on the user.

@@ -7,14 +7,14 @@ namespace HunterLibrary.Util
     public partial class ProcessUtil
     {
         // 存储进程信息
-        private static ConcurrentDictionary<string, int> dicProcess = new ConcurrentDictionary<string, int>();
+        private static ConcurrentDictionary<string, int> processIds = new ConcurrentDictionary<string, int>();
 
         // 检查进程是否正在运行
         public static bool IsProcessRunning(string processName, string arguments)
         {
             // Processes are tracked by their argument string, so the same arguments never start a
             // second copy while one is running.
-            if (dicProcess.TryGetValue(arguments, out int processId))
+            if (processIds.TryGetValue(arguments, out int processId))
             {
                 // A stored id that no longer belongs to a running process leaves process null.
                 Process process = null;
@@ -58,20 +58,19 @@ namespace HunterLibrary.Util
                 // Removing the entry on exit lets the same arguments start a fresh process later.
                 process.Exited += (sender, e) =>
                 {
-                    int o;
-                    dicProcess.TryRemove(arguments, out o);
+                    processIds.TryRemove(arguments, out _);
                 };
 
                 // Recorded after the exit handler is attached; a process that exits instantly may
                 // leave a stale entry, which IsProcessRunning then treats as not running.
-                dicProcess[arguments] = process.Id;
+                processIds[arguments] = process.Id;
 
                 return process.Id;
             }
             else
             {
                 // Returns -1 if the entry was removed between the check and this read.
-                return dicProcess.GetValueOrDefault(arguments, -1);
+                return processIds.GetValueOrDefault(arguments, -1);
             }
         }
 

@@ -12,17 +12,17 @@ namespace HunterLibrary.Util
         /// Returns the processing requirement of the first export SQL plus the collected rows after
         /// every stored filter is applied in sequence.
         /// </summary>
-        public static (string dataProcessingRequirement, IEnumerable<Object> dataList) GetSpiderData(DataBaseHandler DataBaseHandler, int spiderTaskId)
+        public static (string dataProcessingRequirement, IEnumerable<Object> dataList) GetSpiderData(DataBaseHandler dataBaseHandler, int spiderTaskId)
         {
             IEnumerable<Object> dataList = null;
             string dataProcessingRequirement = string.Empty;
             // Only the first export SQL is used when several exist.
-            var sqlExport = DataBaseHandler.GetSpiderDataExportSqlsWithSpiderTaskId(spiderTaskId);
+            var sqlExport = dataBaseHandler.GetSpiderDataExportSqlsWithSpiderTaskId(spiderTaskId);
 
             if (sqlExport == null || sqlExport.Count() == 0)
             {
                 //获取采集的数据
-                dataList = DataBaseHandler.GetSpiderData(spiderTaskId);
+                dataList = dataBaseHandler.GetSpiderData(spiderTaskId);
             }
             else
             {
@@ -34,16 +34,16 @@ namespace HunterLibrary.Util
                 // the task is used instead.
                 if (string.IsNullOrWhiteSpace(sql.Sql) || sql.Sql.ToLower().Contains("update") || sql.Sql.ToLower().Contains("delete") || sql.Sql.ToLower().Contains("insert"))
                 {
-                    dataList = DataBaseHandler.GetSpiderData(spiderTaskId);
+                    dataList = dataBaseHandler.GetSpiderData(spiderTaskId);
                 }
                 else
                 {
-                    dataList = DataBaseHandler.GetSpiderData(sql.Sql);
+                    dataList = dataBaseHandler.GetSpiderData(sql.Sql);
                 }
             }
 
             //过滤
-            var filters = DataBaseHandler.GetSpiderDataFiltersWithSpiderTaskId(spiderTaskId).ToList();
+            var filters = dataBaseHandler.GetSpiderDataFiltersWithSpiderTaskId(spiderTaskId).ToList();
             // Each filter narrows the result of the previous one, so a row must pass all filters;
             // the filtering is deferred until the list is enumerated.
             for (int i = 0; i < filters.Count; i++)
@@ -57,7 +57,7 @@ namespace HunterLibrary.Util
         /// Writes the chosen column of each row into the task, as execute URLs when ExcuteType is 0
         /// and as base URL parameters otherwise, then saves the task.
         /// </summary>
-        public static void ExportDataTableToTask(DataBaseHandler DataBaseHandler, List<object> spiderDataList, string selectedTaskDataColumn, SpiderTask selectedSpiderTask)
+        public static void ExportDataTableToTask(DataBaseHandler dataBaseHandler, List<object> spiderDataList, string selectedTaskDataColumn, SpiderTask selectedSpiderTask)
         {
             List<string> listModuleData = new List<string>();
 
@@ -70,15 +70,13 @@ namespace HunterLibrary.Util
 
             if (selectedSpiderTask.ExcuteType == 0)
             {
-                string ExecuteUrls = Util.Utility.DistinctArray(listModuleData, selectedSpiderTask.ExecuteUrl);
-                selectedSpiderTask.ExecuteUrl = ExecuteUrls;
+                selectedSpiderTask.ExecuteUrl = Utility.DistinctArray(listModuleData, selectedSpiderTask.ExecuteUrl);
             }
             else
             {
-                string BaseUrlParameters = Util.Utility.DistinctArray(listModuleData, selectedSpiderTask.BaseUrlParameters);
-                selectedSpiderTask.BaseUrlParameters = BaseUrlParameters;
+                selectedSpiderTask.BaseUrlParameters = Utility.DistinctArray(listModuleData, selectedSpiderTask.BaseUrlParameters);
             }
-            DataBaseHandler.UpdateSpiderTask(selectedSpiderTask);
+            dataBaseHandler.UpdateSpiderTask(selectedSpiderTask);
         }
 
         /// <summary>
@@ -91,7 +89,6 @@ namespace HunterLibrary.Util
             {
                 throw new ArgumentNullException(nameof(filter));
             }
-            string_to_array(filter.Value);
             return lst.Where(item =>
             {
                 if (item == null)
@@ -111,7 +108,7 @@ namespace HunterLibrary.Util
 
                 string resultValue = Convert.ToString(dict[filter.Field]);
                 // Keywords are split again for every row.
-                var checkData = string_to_array(filter.Value);
+                var checkData = StringToArray(filter.Value);
                 if (!FilterUtil.FilterChectValue(filter.FilterType, checkData, resultValue, filter.Value)) return false;
                 return true;
             });
@@ -122,7 +119,7 @@ namespace HunterLibrary.Util
         /// spaces, dropping empties and lowercasing, e.g. "A, b，c" gives ["a","b","c"]. Blank input
         /// gives an empty array.
         /// </summary>
-        private static string[] string_to_array(string value)
+        private static string[] StringToArray(string value)
         {
             if (string.IsNullOrWhiteSpace(value))
             {

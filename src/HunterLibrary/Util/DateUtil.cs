@@ -81,7 +81,6 @@ namespace HunterLibrary.Util
             // The time of day is dropped and counting starts the day after startDate, so Friday
             // plus 1 workday is Monday; zero or negative workdays return startDate's date
             // unchanged.
-            int addedDays = 0;
             DateTime result = startDate.Date;  // 只取日期部分
             while (workdays > 0)
             {
@@ -90,7 +89,6 @@ namespace HunterLibrary.Util
                 {
                     workdays--;
                 }
-                addedDays++;
             }
             return result;
         }

@@ -96,17 +96,17 @@ namespace HunterLibrary.Util
         }
 
         public static JToken GetResponse(string url, object requestBody, string method = "POST", Dictionary<string, string> clientMap = null){
-            var resutl = "";
+            var result = "";
             try
             {
-                resutl = BaseClient(url, requestBody, method, clientMap);
+                result = BaseClient(url, requestBody, method, clientMap);
                 // An empty reply body yields null rather than an error object, so callers must
                 // check for both.
-                if (string.IsNullOrEmpty(resutl))
+                if (string.IsNullOrEmpty(result))
                 {
                     return null;
                 }
-                return JToken.Parse(resutl);
+                return JToken.Parse(result);
             }
             catch (Exception e)
             {
@@ -117,7 +117,7 @@ namespace HunterLibrary.Util
                 {
                     ["code"] = -1,
                     ["message"] = url + "错误：" + e,
-                    ["data"] = resutl
+                    ["data"] = result
                 };
             }
 
@@ -165,11 +165,10 @@ namespace HunterLibrary.Util
                     // POST, GET or PUT throws and is turned into the error text below.
                     if (method.ToUpper() == "POST")
                     {
-                        string jsonString = "";
                         // A null body is serialized by Newtonsoft and so becomes the text null;
                         // any other body goes through System.Text.Json with camelCase names, so
                         // property names on the wire differ between the two paths.
-                        jsonString = requestBody == null
+                        string jsonString = requestBody == null
                             ? JsonConvert.SerializeObject(requestBody)
                             : System.Text.Json.JsonSerializer.Serialize(requestBody,
                                 new System.Text.Json.JsonSerializerOptions
@@ -204,8 +203,7 @@ namespace HunterLibrary.Util
                         throw new ArgumentException("Unsupported HTTP method: " + method);
                     }
 
-                    var responseText = responseMessage.Content.ReadAsStringAsync().Result;
-                    return responseText;
+                    return responseMessage.Content.ReadAsStringAsync().Result;
                 }
                 catch (Exception ex)
                 {

@@ -31,11 +31,7 @@ namespace HunterLibrary.Util
             if (importDataColumn.SpiderTaskId > 0)
             {
                 spiderDataColumns = dataBaseHandler.GetSpiderDataColumnsWithSpiderTaskId(importDataColumn.SpiderTaskId).ToList();
-                spiderDatas = DataUtility.GetSpiderData(dataBaseHandler, importDataColumn.SpiderTaskId).Item2.ToList();
-
-                // The data is fetched a second time here and overwrites the list assigned above;
-                // both assignments read the same task id.
-                var (columns, datas) = DataUtility.GetSpiderData(dataBaseHandler, importDataColumn.SpiderTaskId);
+                var (_, datas) = DataUtility.GetSpiderData(dataBaseHandler, importDataColumn.SpiderTaskId);
                 spiderDatas = datas.ToList();
 
                 this.spiderTask = dataBaseHandler.GetSpiderTasks(importDataColumn.SpiderTaskId);

@@ -9,8 +9,7 @@ namespace HunterLibrary.Util
         {
             // This throws if the text is not valid JSON or its root is not an object.
             var jsonObj = JObject.Parse(jsonStr);
-            var value = FindAttributeInJson(jsonObj, attributeName);
-            return value;
+            return FindAttributeInJson(jsonObj, attributeName);
         }
 
         private static string FindAttributeInJson(JToken token, string attributeName)

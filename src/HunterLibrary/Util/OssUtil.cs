@@ -21,10 +21,9 @@ namespace HunterLibrary.Util
         // 上传字节流
         public static string UploadOSS_byte(string objectName, byte[] fileContent)
         {
-            OssClient client = null;
             try
             {
-                client = new OssClient(endpoint, accessKeyId, accessKeySecret);
+                OssClient client = new OssClient(endpoint, accessKeyId, accessKeySecret);
                 if (!client.DoesBucketExist(bucketName))
                 {
                     throw new Exception("Bucket does not exist.");
@@ -42,9 +41,6 @@ namespace HunterLibrary.Util
                 // Callers only ever get an empty string on failure, so they must check for it
                 // rather than catch.
                 return "";
-            }
-            finally
-            {
             }
             return "";
         }

@@ -32,9 +32,8 @@ namespace HunterLibrary.Util
             var childTasks = dataBaseHandler.GetSpiderTaskExports(spiderTaskExport.ExportTaskID);
             this.spiderTask = dataBaseHandler.GetSpiderTasks(spiderTaskExport.ExportTaskID);
 
-            // Only the rows are kept; the returned columns are discarded in favour of the stored
-            // column list.
-            var (columns, datas) = DataUtility.GetSpiderData(dataBaseHandler, spiderTaskExport.ExportTaskID);
+            // Only the rows are kept; the processing requirement is not.
+            var (_, datas) = DataUtility.GetSpiderData(dataBaseHandler, spiderTaskExport.ExportTaskID);
             this.spiderDatas = datas.ToList();
             this.spiderDataColumns = dataBaseHandler.GetSpiderDataColumnsWithSpiderTaskId(spiderTaskExport.ExportTaskID).ToList();
             foreach (var childTask in childTasks.Where(t => !earlierTasks.Contains(t.ExportTaskID)))

@@ -37,9 +37,6 @@ namespace HunterLibrary.Util
         /// </summary>
         public static void ReadCookie(int id,WebView2 webView)
         {
-            string source = webView.Source.ToString();
-
-
             if (File.Exists($"./UserDataFolder/{GlobalUser.Email}/{id}/cookies.json"))
             {
                 List<CookieData> cookieDatas;
@@ -63,7 +60,6 @@ namespace HunterLibrary.Util
                             coreWebView2Cookie.IsHttpOnly = cookie.IsHttpOnly;
                             coreWebView2Cookie.IsSecure = cookie.IsSecure;
                             coreWebView2Cookie.SameSite = cookie.SameSite;
-                            var expiryTime = cookie.ExpiryTime;
                             // Expires round-trips through DateTime as written by
                             // WriteCookiteAsync, so session cookies are restored with whatever
                             // value they were saved with.
@@ -87,9 +83,9 @@ namespace HunterLibrary.Util
         public static async Task WriteCookiteAsync(int id,WebView2 webView)
         {
 
-            var coreWebView = webView.CoreWebView2.CookieManager;
+            var cookieManager = webView.CoreWebView2.CookieManager;
             var source = webView.Source.ToString();
-            var result = await coreWebView.GetCookiesAsync(source);
+            var result = await cookieManager.GetCookiesAsync(source);
 
             List<CookieData> cookieDatas = new List<CookieData>();
             foreach(var cookie in result)

@@ -11,14 +11,13 @@ using System.Data;
 using System.IO;
 using System.Text.Json;
 using System.Windows;
-using static HunterLibrary.Views.Confirm;
 
 namespace HunterLibrary.Views
 {
     public partial class ProxyFetchBot : Window, INotifyPropertyChanged
     {
         private static readonly Logger Logger = LogManager.GetCurrentClassLogger();
-        private WebView2 webBroswer = new ();
+        private WebView2 webBrowser = new ();
         private CancellationTokenSource _cts = new();
         private DataBaseHandler dataBaseHandler = new DataBaseHandler();
         private string? _url;
@@ -96,10 +95,10 @@ namespace HunterLibrary.Views
             exectueClass = new ExectueClass(SpiderTask);
 
             gridDataTable = new DataTable();
-            var SpiderDataColumns = dataBaseHandler.GetSpiderDataColumnsWithSpiderTaskId(SpiderTask.SpiderTaskId); ;
+            var spiderDataColumns = dataBaseHandler.GetSpiderDataColumnsWithSpiderTaskId(SpiderTask.SpiderTaskId);
             gridDataTable.Columns.Clear();
             dataGrid.Columns.Clear();
-            foreach (var item in SpiderDataColumns)
+            foreach (var item in spiderDataColumns)
             {
                 var dataGridTextColumn = new System.Windows.Controls.DataGridTextColumn()
                 {
@@ -137,13 +136,13 @@ namespace HunterLibrary.Views
                         return;
                     }
                 }
-                if (webBroswer.CoreWebView2 != null)
+                if (webBrowser.CoreWebView2 != null)
                 {
-                    webBroswer.CoreWebView2.BasicAuthenticationRequested -= CoreWebView2_BasicAuthenticationRequested;
-                    webBroswer.CoreWebView2.NavigationCompleted -= WebView_NavigationCompleted;
-                    webBroswer.CoreWebView2.NavigationStarting -= CoreWebView2_NavigationStarting;
+                    webBrowser.CoreWebView2.BasicAuthenticationRequested -= CoreWebView2_BasicAuthenticationRequested;
+                    webBrowser.CoreWebView2.NavigationCompleted -= WebView_NavigationCompleted;
+                    webBrowser.CoreWebView2.NavigationStarting -= CoreWebView2_NavigationStarting;
                     WebViewGrid.Children.Clear();
-                    webBroswer.Dispose();
+                    webBrowser.Dispose();
                     GC.Collect();
                 }
                 if (OpenProxy)
@@ -151,12 +150,12 @@ namespace HunterLibrary.Views
                     proxyServer = await proxyManager.FetchProxiesAsync("PROXY_APP_KEY", "PROXY_APP_SECRET", 1);
                 }
                 Url = exectueClass.GetExecuteUrl(iRow);
-                webBroswer = new (); //reset
+                webBrowser = new (); //reset
                 var options = new CoreWebView2EnvironmentOptions
                 {
                     AdditionalBrowserArguments = "--proxy-server=" + proxyServer
                 };
-                WebViewGrid.Children.Add(webBroswer);
+                WebViewGrid.Children.Add(webBrowser);
                 if (OpenProxy)
                 {
                     // 清空资料夹, once the disposed browser's process has let it go
@@ -172,17 +171,17 @@ namespace HunterLibrary.Views
                         }
                     }
                     var environment = await CoreWebView2Environment.CreateAsync(null, ProxyFolder, options);
-                    await webBroswer.EnsureCoreWebView2Async(environment);
+                    await webBrowser.EnsureCoreWebView2Async(environment);
                 }
                 else
                 {
-                    await webBroswer.EnsureCoreWebView2Async();
+                    await webBrowser.EnsureCoreWebView2Async();
                 }
-                webBroswer.CoreWebView2.Settings.AreDefaultScriptDialogsEnabled = true; // 开启 JS 弹窗
-                webBroswer.CoreWebView2.AddWebResourceRequestedFilter("*", CoreWebView2WebResourceContext.All);
-                webBroswer.CoreWebView2.NavigationCompleted += WebView_NavigationCompleted;
-                webBroswer.CoreWebView2.BasicAuthenticationRequested += CoreWebView2_BasicAuthenticationRequested;
-                webBroswer.CoreWebView2.NavigationStarting += CoreWebView2_NavigationStarting;
+                webBrowser.CoreWebView2.Settings.AreDefaultScriptDialogsEnabled = true; // 开启 JS 弹窗
+                webBrowser.CoreWebView2.AddWebResourceRequestedFilter("*", CoreWebView2WebResourceContext.All);
+                webBrowser.CoreWebView2.NavigationCompleted += WebView_NavigationCompleted;
+                webBrowser.CoreWebView2.BasicAuthenticationRequested += CoreWebView2_BasicAuthenticationRequested;
+                webBrowser.CoreWebView2.NavigationStarting += CoreWebView2_NavigationStarting;
             }
             else
             {
@@ -199,7 +198,7 @@ namespace HunterLibrary.Views
                 MessageBox.Show("is complated");
                 return;
             }
-            webBroswer.CoreWebView2.Navigate(Url);
+            webBrowser.CoreWebView2.Navigate(Url);
             if (ChangeProxy)
             {
                 iloop++;
@@ -314,11 +313,11 @@ namespace HunterLibrary.Views
                 (() => {
                     " + script + @"
                 })();";
-            string str1 = await coreWebView.ExecuteScriptAsync(jsContent);
+            string result = await coreWebView.ExecuteScriptAsync(jsContent);
             // 使用 NET 自带 System.Text.Json
             try
             {
-                list = JsonSerializer.Deserialize<List<Dictionary<string, object>>>(str1)!;
+                list = JsonSerializer.Deserialize<List<Dictionary<string, object>>>(result)!;
             }
             catch (System.Text.Json.JsonException)
             {
@@ -326,7 +325,7 @@ namespace HunterLibrary.Views
                 try
                 {
                     list = new List<Dictionary<string, object>>();
-                    list.Add(JsonSerializer.Deserialize<Dictionary<string, object>>(str1)!);
+                    list.Add(JsonSerializer.Deserialize<Dictionary<string, object>>(result)!);
                 }
                 catch (System.Text.Json.JsonException)
                 {
@@ -340,7 +339,7 @@ namespace HunterLibrary.Views
             if (_cts.Token.IsCancellationRequested)
             {
                 _cts = new CancellationTokenSource();
-                webBroswer.Reload();
+                webBrowser.Reload();
                 faPlay.Icon = FontAwesome.Sharp.IconChar.CirclePause;
             }
             else
@@ -354,14 +353,14 @@ namespace HunterLibrary.Views
         {
             // 清理资源，例如关闭浏览器、释放内存等
             _cts.Cancel();
-            webBroswer.CoreWebView2?.Stop();
-            webBroswer.NavigationCompleted -= WebView_NavigationCompleted;
-            if (webBroswer.CoreWebView2 != null)
+            webBrowser.CoreWebView2?.Stop();
+            webBrowser.NavigationCompleted -= WebView_NavigationCompleted;
+            if (webBrowser.CoreWebView2 != null)
             {
-                webBroswer.CoreWebView2.BasicAuthenticationRequested -= CoreWebView2_BasicAuthenticationRequested;
+                webBrowser.CoreWebView2.BasicAuthenticationRequested -= CoreWebView2_BasicAuthenticationRequested;
             }
-            webBroswer.Dispose();
-            webBroswer = null;
+            webBrowser.Dispose();
+            webBrowser = null;
             Thread.Sleep(1000);
 
             if (SpiderTask != null)
@@ -379,13 +378,13 @@ namespace HunterLibrary.Views
         }
         private void btnRefresh_Click(object sender, RoutedEventArgs e)
         {
-            if (webBroswer.Source.Equals(tbxUrl.Text))
+            if (webBrowser.Source.Equals(tbxUrl.Text))
             {
-                webBroswer.Reload();
+                webBrowser.Reload();
             }
             else
             {
-                webBroswer.CoreWebView2.Navigate(tbxUrl.Text);
+                webBrowser.CoreWebView2.Navigate(tbxUrl.Text);
             }
         }
     }

@@ -31,7 +31,7 @@ namespace HunterLibrary.Views
     {
         private static readonly Logger Logger = LogManager.GetCurrentClassLogger();
 
-        private Confirm errorconfirm;
+        private Confirm errorConfirm;
  
         private int _spiderId = 0;
         public int SpiderTaskId { get => _spiderId; set => _spiderId = value; }
@@ -143,7 +143,7 @@ namespace HunterLibrary.Views
             // The token of this run, so a skip that replaces _cts still stops it.
             var token = _cts.Token;
             int ipage = 0;
-            int iCout = 0;
+            int ajaxWaits = 0;
             do
             {
 
@@ -154,7 +154,7 @@ namespace HunterLibrary.Views
                     break;
 
                 await Task.Delay(200);
-                if (++iCout > 5)
+                if (++ajaxWaits > 5)
                     break;
             } while (true);
 
@@ -205,9 +205,9 @@ namespace HunterLibrary.Views
                     actions = System.Text.Json.JsonSerializer.Serialize(actionList);
                     await webView.CoreWebView2.ExecuteScriptAsync("replayActions(" + actions + ")");
 
-                    var waitTine = AutoScript.CalculateWaitTime(actions);
+                    var waitTime = AutoScript.CalculateWaitTime(actions);
 
-                    await Task.Delay(waitTine);
+                    await Task.Delay(waitTime);
 
                     if (UserActionsQueue.Count > 0)
                     {
@@ -311,9 +311,9 @@ namespace HunterLibrary.Views
                     {
                         isPaging = true;
 
-                        int iPage = await ExecutePageScript(SpiderTask.PageTurnScript);
+                        int pageTurned = await ExecutePageScript(SpiderTask.PageTurnScript);
 
-                        if (iPage == 0)
+                        if (pageTurned == 0)
                         {
                             break;
                         }
@@ -332,7 +332,7 @@ namespace HunterLibrary.Views
                 var dataItems = DataBaseHandler.GetSpiderRemainData(SpiderTask.SpiderTaskId).ToList();
 
                 List<JObject> jsonList = new List<JObject>();
-                List<long> updataIdList = new List<long>();
+                List<long> updateIdList = new List<long>();
 
                 int count = 0;
 
@@ -345,9 +345,9 @@ namespace HunterLibrary.Views
 
                         await APIUtil.PostDataAsync(SpiderAPISet.Url, jsonDatas);
 
-                        DataBaseHandler.UpdateSpiderDataUploaded(SpiderTask.SpiderTaskId, updataIdList);
+                        DataBaseHandler.UpdateSpiderDataUploaded(SpiderTask.SpiderTaskId, updateIdList);
 
-                        updataIdList = new List<long>();
+                        updateIdList = new List<long>();
                         jsonList = new List<JObject>();
                         count = 0;
                     }
@@ -359,14 +359,14 @@ namespace HunterLibrary.Views
 
                     foreach (KeyValuePair<string, object> keyValuePair in itemKeyValuePairs)
                     {
-                        var s = (keyValuePair.Value == null ? JValue.CreateNull() : JToken.FromObject(keyValuePair.Value)).ToString(Formatting.None);
-                        body = body.Replace("{" + keyValuePair.Key + "}", s);
+                        var value = (keyValuePair.Value == null ? JValue.CreateNull() : JToken.FromObject(keyValuePair.Value)).ToString(Formatting.None);
+                        body = body.Replace("{" + keyValuePair.Key + "}", value);
                     }
 
                     try
                     {
                         var bodyJObj = JObject.Parse(body);
-                        updataIdList.Add(long.Parse(itemKeyValuePairs["Id"].ToString()));
+                        updateIdList.Add(long.Parse(itemKeyValuePairs["Id"].ToString()));
                         jsonList.Add(bodyJObj);
                     }
                     catch (Exception ex)
@@ -388,7 +388,7 @@ namespace HunterLibrary.Views
                     await APIUtil.PostDataAsync(SpiderAPISet.Url, jsonData);
 
 
-                    DataBaseHandler.UpdateSpiderDataUploaded(SpiderTask.SpiderTaskId, updataIdList);
+                    DataBaseHandler.UpdateSpiderDataUploaded(SpiderTask.SpiderTaskId, updateIdList);
                 }
             }
             catch (Exception ex)
@@ -736,9 +736,9 @@ namespace HunterLibrary.Views
             catch (Exception ex)
             {
                 Logger.Error(ex.ToString());
-                errorconfirm = new Confirm();
-                errorconfirm.Message = ex.Message;
-                errorconfirm.ShowDialog();
+                errorConfirm = new Confirm();
+                errorConfirm.Message = ex.Message;
+                errorConfirm.ShowDialog();
             }
         }
 

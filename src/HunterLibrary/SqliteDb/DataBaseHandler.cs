@@ -1623,8 +1623,8 @@ namespace HunterLibrary.SqliteDb
                 }
                 // The owner is always the current user, not a value from the data.
                 parameterObject.Add("UserID", GlobalUser.Id);
-                var ret = dbConnection.QuerySingle<int>(query, parameterObject);
-                data.Id = ret;
+                int id = dbConnection.QuerySingle<int>(query, parameterObject);
+                data.Id = id;
             }
         }
 

@@ -267,14 +267,14 @@ namespace HunterLibrary.Views
         {
             //模拟下滑到最底下 
             await Util.Utility.ScrollSkipToBottomAsync(coreWebView, 1);
-            var rs = await ExecuteSpiderScript(coreWebView, SpiderTask.SpiderScript);
-            if (rs == null)
+            var scriptResult = await ExecuteSpiderScript(coreWebView, SpiderTask.SpiderScript);
+            if (scriptResult == null)
             {
                 ChangeProxy = true;
                 return;
             }
             int iCount = 0;
-            foreach (var item in rs)
+            foreach (var item in scriptResult)
             {
                 var row = gridDataTable.NewRow();
                 Dictionary<string, string> items = new Dictionary<string, string>();
